@@ -9,63 +9,6 @@ using System.Runtime.ExceptionServices;
 #pragma warning disable SYSLIB1054
 
 namespace DorriNix.Sdk {
-    /// <summary>
-    /// Result of a single stock reservation call. data and message may be null, since both are read
-    /// through optional converters.
-    /// </summary>
-    public record ReserveStockRecordResponse
-        : IEquatable<ReserveStockRecordResponse>
-    {
-        
-        public ReserveStockRecordResponse(bool isSuccess, ReserveStockRecord data, string message) {
-            this.isSuccess = isSuccess;
-            this.data = data;
-            this.message = message;
-        }
-
-        public bool isSuccess { get; init; }
-        public ReserveStockRecord data { get; init; }
-        public string message { get; init; }
-
-        #pragma warning disable 8632
-    }
-    class FfiConverterTypeReserveStockRecordResponse : FfiConverterRustBuffer<ReserveStockRecordResponse>
-    {
-        /// <summary>
-        /// Fields are read in the same order Write emits them: flag, optional record, optional
-        /// message. The buffer carries no field names, so reordering any one of the three Read,
-        /// AllocationSize or Write bodies without the others misaligns every later field.
-        /// </summary>
-        public override ReserveStockRecordResponse Read(BigEndianStream stream) {
-            return new ReserveStockRecordResponse(
-                FfiConverterBoolean.INSTANCE.Read(stream),
-                FfiConverterOptionalTypeReserveStockRecord.INSTANCE.Read(stream),
-                FfiConverterOptionalString.INSTANCE.Read(stream)
-            );
-        }
-
-        /// <summary>
-        /// The data and message sizes go through the optional converters, so a null record or
-        /// message still counts toward the size, matching what Write emits for a missing value.
-        /// </summary>
-        public override int AllocationSize(ReserveStockRecordResponse value) {
-            return FfiConverterBoolean.INSTANCE.AllocationSize(value.isSuccess)
-                + FfiConverterOptionalTypeReserveStockRecord.INSTANCE.AllocationSize(value.data)
-                + FfiConverterOptionalString.INSTANCE.AllocationSize(value.message);
-        }
-
-        public override void Write(ReserveStockRecordResponse value, BigEndianStream stream) {
-            FfiConverterBoolean.INSTANCE.Write(value.isSuccess, stream);
-            // Written through the optional converter, so a null data, as on a failed response, is
-            // valid input here rather than an error.
-            FfiConverterOptionalTypeReserveStockRecord.INSTANCE.Write(value.data, stream);
-            FfiConverterOptionalString.INSTANCE.Write(value.message, stream);
-        }
-        /// <summary>
-        /// Shared instance; the converter keeps no state, so one object serves all calls.
-        /// </summary>
-        public static FfiConverterTypeReserveStockRecordResponse INSTANCE = new FfiConverterTypeReserveStockRecordResponse();
-    }
 
     /// <summary>
     /// A holding that can be transferred: stock number, market and the share count available.

@@ -1,6 +1,12 @@
 using System.Text.Json;
 
 namespace DorriNix.Sdk {
+public record EstimateMarginResponse(
+    bool isSuccess,
+    EstimateMargin? data,
+    string? message
+);
+
 /// <summary>
 /// Converts EstimateMarginResponse to and from the native core's buffer layout: success flag,
 /// optional margin data, optional message, in that fixed order.
@@ -43,6 +49,26 @@ internal class FfiConverterTypeEstimateMarginResponse: FfiConverterRustBuffer<Es
 }
 }
 namespace DorriNix.Sdk {
+/// <summary>
+/// One fill of a stock order.
+/// </summary>
+public record FilledData(
+    string date,
+    string branchNo,
+    string account,
+    string orderNo,
+    string? seqNo,
+    string stockNo,
+    BsAction buySell,
+    string filledNo,
+    double filledAvgPrice,
+    int filledQty,
+    double filledPrice,
+    OrderType orderType,
+    string filledTime,
+    string? userDef
+);
+
 /// <summary>
 /// Converts a single trade fill record; fourteen fields whose order is shared by Read,
 /// AllocationSize and Write.
@@ -123,6 +149,12 @@ internal class FfiConverterTypeFilledData: FfiConverterRustBuffer<FilledData> {
 }
 }
 namespace DorriNix.Sdk {
+public record FilledResponse(
+    bool isSuccess,
+    List<FilledData>? data,
+    string? message
+);
+
 /// <summary>
 /// Converts a fill query result: success flag, optional list of fills, optional message.
 /// </summary>

@@ -163,6 +163,69 @@ namespace DorriNix.Sdk {
 }
 namespace DorriNix.Sdk {
     /// <summary>
+    /// One entry of a conditional, trail or time-slice order listing. parentGuid is set for a child
+    /// order; errorMessage only when the entry failed.
+    /// </summary>
+    public record ConditionDetail(
+        string guid,
+        string batchNo,
+        string? parentGuid,
+        string symbol,
+        BsAction buySell,
+        string? price,
+        long quantity,
+        string status,
+        string lastTime,
+        string? errorMessage
+    );
+
+    class FfiConverterTypeConditionDetail: FfiConverterRustBuffer<ConditionDetail> {
+        public static FfiConverterTypeConditionDetail INSTANCE = new FfiConverterTypeConditionDetail();
+
+        public override ConditionDetail Read(BigEndianStream stream) {
+            return new ConditionDetail(
+                guid: FfiConverterString.INSTANCE.Read(stream),
+                batchNo: FfiConverterString.INSTANCE.Read(stream),
+                parentGuid: FfiConverterOptionalString.INSTANCE.Read(stream),
+                symbol: FfiConverterString.INSTANCE.Read(stream),
+                buySell: FfiConverterTypeBSAction.INSTANCE.Read(stream),
+                price: FfiConverterOptionalString.INSTANCE.Read(stream),
+                quantity: FfiConverterInt64.INSTANCE.Read(stream),
+                status: FfiConverterString.INSTANCE.Read(stream),
+                lastTime: FfiConverterString.INSTANCE.Read(stream),
+                errorMessage: FfiConverterOptionalString.INSTANCE.Read(stream)
+            );
+        }
+
+        public override int AllocationSize(ConditionDetail value) {
+            return
+                FfiConverterString.INSTANCE.AllocationSize(value.guid) +
+                FfiConverterString.INSTANCE.AllocationSize(value.batchNo) +
+                FfiConverterOptionalString.INSTANCE.AllocationSize(value.parentGuid) +
+                FfiConverterString.INSTANCE.AllocationSize(value.symbol) +
+                FfiConverterTypeBSAction.INSTANCE.AllocationSize(value.buySell) +
+                FfiConverterOptionalString.INSTANCE.AllocationSize(value.price) +
+                FfiConverterInt64.INSTANCE.AllocationSize(value.quantity) +
+                FfiConverterString.INSTANCE.AllocationSize(value.status) +
+                FfiConverterString.INSTANCE.AllocationSize(value.lastTime) +
+                FfiConverterOptionalString.INSTANCE.AllocationSize(value.errorMessage);
+        }
+
+        public override void Write(ConditionDetail value, BigEndianStream stream) {
+            FfiConverterString.INSTANCE.Write(value.guid, stream);
+            FfiConverterString.INSTANCE.Write(value.batchNo, stream);
+            FfiConverterOptionalString.INSTANCE.Write(value.parentGuid, stream);
+            FfiConverterString.INSTANCE.Write(value.symbol, stream);
+            FfiConverterTypeBSAction.INSTANCE.Write(value.buySell, stream);
+            FfiConverterOptionalString.INSTANCE.Write(value.price, stream);
+            FfiConverterInt64.INSTANCE.Write(value.quantity, stream);
+            FfiConverterString.INSTANCE.Write(value.status, stream);
+            FfiConverterString.INSTANCE.Write(value.lastTime, stream);
+            FfiConverterOptionalString.INSTANCE.Write(value.errorMessage, stream);
+        }
+    }
+
+    /// <summary>
     /// List of ConditionDetail, laid out as a count followed by the items.
     /// </summary>
     class FfiConverterSequenceTypeConditionDetail: FfiConverterRustBuffer<List<ConditionDetail>> {

@@ -7,77 +7,6 @@ namespace DorriNix.Sdk;
 #pragma warning disable 1591
 
 
-/// <summary>
-/// Layout is the success flag, then the optional position list, then the optional message, in that
-/// order; Read, AllocationSize and Write must list the fields identically or the buffer is misread.
-/// </summary>
-internal class FfiConverterTypeVecFutOptPositionResponse: FfiConverterRustBuffer<VecFutOptPositionResponse> {
-    public static FfiConverterTypeVecFutOptPositionResponse INSTANCE = new FfiConverterTypeVecFutOptPositionResponse();
-
-    /// <summary>
-    /// Fields are read in declaration order because each read consumes bytes from the shared
-    /// stream; reordering the arguments would hand one field's bytes to another.
-    /// </summary>
-    public override VecFutOptPositionResponse Read(BigEndianStream stream) {
-        return new VecFutOptPositionResponse(
-            FfiConverterBoolean.INSTANCE.Read(stream),
-            FfiConverterOptionalSequenceTypePosition.INSTANCE.Read(stream),
-            FfiConverterOptionalString.INSTANCE.Read(stream)
-        );
-    }
-
-    /// <summary>
-    /// The size is the sum of the three field sizes, and it must match exactly what Write emits for
-    /// the same value.
-    /// </summary>
-    public override int AllocationSize(VecFutOptPositionResponse value) {
-        return 
-            FfiConverterBoolean.INSTANCE.AllocationSize(value.isSuccess) +
-            FfiConverterOptionalSequenceTypePosition.INSTANCE.AllocationSize(value.data) +
-            FfiConverterOptionalString.INSTANCE.AllocationSize(value.message);
-    }
-
-    /// <summary>
-    /// Write order must mirror Read order: flag, data, message.
-    /// </summary>
-    public override void Write(VecFutOptPositionResponse value, BigEndianStream stream) {
-            FfiConverterBoolean.INSTANCE.Write(value.isSuccess, stream);
-            FfiConverterOptionalSequenceTypePosition.INSTANCE.Write(value.data, stream);
-            FfiConverterOptionalString.INSTANCE.Write(value.message, stream);
-    }
-}
-
-
-
-
-/// <summary>
-/// Same three-field layout as the position response: flag, optional order results, optional
-/// message.
-/// </summary>
-internal class FfiConverterTypeVecOrderResponse: FfiConverterRustBuffer<VecOrderResponse> {
-    public static FfiConverterTypeVecOrderResponse INSTANCE = new FfiConverterTypeVecOrderResponse();
-
-    public override VecOrderResponse Read(BigEndianStream stream) {
-        return new VecOrderResponse(
-            FfiConverterBoolean.INSTANCE.Read(stream),
-            FfiConverterOptionalSequenceTypeOrderResult.INSTANCE.Read(stream),
-            FfiConverterOptionalString.INSTANCE.Read(stream)
-        );
-    }
-
-    public override int AllocationSize(VecOrderResponse value) {
-        return 
-            FfiConverterBoolean.INSTANCE.AllocationSize(value.isSuccess) +
-            FfiConverterOptionalSequenceTypeOrderResult.INSTANCE.AllocationSize(value.data) +
-            FfiConverterOptionalString.INSTANCE.AllocationSize(value.message);
-    }
-
-    public override void Write(VecOrderResponse value, BigEndianStream stream) {
-            FfiConverterBoolean.INSTANCE.Write(value.isSuccess, stream);
-            FfiConverterOptionalSequenceTypeOrderResult.INSTANCE.Write(value.data, stream);
-            FfiConverterOptionalString.INSTANCE.Write(value.message, stream);
-    }
-}
 
 
 
@@ -112,6 +41,12 @@ internal class FfiConverterTypeVecRecoverResponse: FfiConverterRustBuffer<VecRec
 
 
 
+
+public record VecSymbolQuoteResponse(
+    bool isSuccess,
+    List<SymbolQuote>? data,
+    string? message
+);
 
 /// <summary>
 /// Same three-field layout: flag, optional quotes, optional message.

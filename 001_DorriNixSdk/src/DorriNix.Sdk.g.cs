@@ -1,6 +1,12 @@
 using System.Runtime.CompilerServices;
 
 namespace DorriNix.Sdk {
+    public record DayTradeStockInfoResponse(
+        bool isSuccess,
+        DayTradeStockInfo? data,
+        string? message
+    );
+
     class FfiConverterTypeDayTradeStockInfoResponse: FfiConverterRustBuffer<DayTradeStockInfoResponse> {
         public override DayTradeStockInfoResponse Read(BigEndianStream stream) {
             

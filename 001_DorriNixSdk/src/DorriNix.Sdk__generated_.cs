@@ -10,6 +10,13 @@ using System.Threading.Channels;
 
 
 namespace DorriNix.Sdk {
+    public record ConditionDayTrade(
+        string dayTradeEndTime,
+        bool autoCancel,
+        string? price,
+        ConditionPriceType priceType
+    );
+
     /// <summary>
     /// Serializes ConditionDayTrade as four fields in fixed order: end time string, auto-cancel
     /// boolean, optional price string, price type. Read, AllocationSize and Write must all follow

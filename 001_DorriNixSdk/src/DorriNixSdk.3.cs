@@ -1,5 +1,16 @@
 namespace DorriNix.Sdk
 {
+public record ConditionOrder(
+    BsAction buySell,
+    string symbol,
+    string? price,
+    long quantity,
+    ConditionMarketType marketType,
+    ConditionPriceType priceType,
+    TimeInForce timeInForce,
+    ConditionOrderType orderType
+);
+
 internal class FfiConverterTypeConditionOrder : FfiConverterRustBuffer<ConditionOrder> {
     public override ConditionOrder Read(BigEndianStream stream) {
         // Fields are read in the same order Write emits them; the buffer carries no field tags, so
@@ -46,6 +57,10 @@ internal class FfiConverterTypeConditionOrder : FfiConverterRustBuffer<Condition
     public static FfiConverterTypeConditionOrder INSTANCE = new FfiConverterTypeConditionOrder();
 }
 
+public record ConditionOrderResult(
+    string? guid
+);
+
 internal class FfiConverterTypeConditionOrderResult : FfiConverterRustBuffer<ConditionOrderResult> {
     public override ConditionOrderResult Read(BigEndianStream stream) {
         return new ConditionOrderResult(FfiConverterOptionalString.INSTANCE.Read(stream));
@@ -61,6 +76,12 @@ internal class FfiConverterTypeConditionOrderResult : FfiConverterRustBuffer<Con
     }
     public static FfiConverterTypeConditionOrderResult INSTANCE = new FfiConverterTypeConditionOrderResult();
 }
+
+public record ConditionOrderResultResponse(
+    bool isSuccess,
+    ConditionOrderResult? data,
+    string? message
+);
 
 internal class FfiConverterTypeConditionOrderResultResponse : FfiConverterRustBuffer<ConditionOrderResultResponse> {
     public override ConditionOrderResultResponse Read(BigEndianStream stream) {
@@ -83,6 +104,11 @@ internal class FfiConverterTypeConditionOrderResultResponse : FfiConverterRustBu
     }
     public static FfiConverterTypeConditionOrderResultResponse INSTANCE = new FfiConverterTypeConditionOrderResultResponse();
 }
+
+public record ConditionResult(
+    ConditionOrderResult smartOrderResponse,
+    Reply reply
+);
 
 internal class FfiConverterTypeConditionResult : FfiConverterRustBuffer<ConditionResult> {
     public override ConditionResult Read(BigEndianStream stream) {

@@ -2,6 +2,17 @@
 
 
 namespace DorriNix.Sdk { 
+public record FutOptConditionOrder(
+    BsAction buySell,
+    string symbol,
+    string? price,
+    long? lot,
+    FutOptConditionMarketType marketType,
+    FutOptConditionPriceType priceType,
+    TimeInForce timeInForce,
+    FutOptConditionOrderType orderType
+);
+
 /// <summary>
 /// Serializes a FutOptConditionOrder as its eight fields in a fixed order: buy/sell, symbol, price,
 /// lot, market type, price type, time in force, order type. Read, AllocationSize and Write must all

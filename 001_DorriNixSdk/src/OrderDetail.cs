@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Text;
-using RustBuffer = DorriNix.Sdk.FfiConverterRustBuffer.RustBuffer;
 
 namespace DorriNix.Sdk {
 /// <summary>

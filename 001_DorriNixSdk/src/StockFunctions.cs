@@ -436,6 +436,24 @@ namespace DorriNix.Sdk {
 )
             ));
         }
+        public VecReserveStockItemResponse QueryReservedStocks(Account account) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeVecReserveStockItemResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_query_reserved_stocks(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), ref _status)
+)
+            ));
+        }
+        public ReserveCashSummaryResponse QueryReserves(Account account) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeReserveCashSummaryResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_query_reserves(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), ref _status)
+)
+            ));
+        }
         public SymbolQuoteResponse QuerySymbolQuote(Account account, string symbol, MarketType? marketType = null) {
             return this.CallWithPointer(thisPtr =>
                 FfiConverterTypeSymbolQuoteResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
@@ -455,6 +473,42 @@ namespace DorriNix.Sdk {
     (ref UniffiRustCallStatus _status) =>
     _UniFFILib.uniffi_syralor_fn_method_stockfunctions_query_symbol_snapshot(thisPtr,
         FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterOptionalTypeMarketType.INSTANCE.Lower(marketType), FfiConverterOptionalSequenceTypeStockType.INSTANCE.Lower(stockTypes), ref _status)
+)
+            ));
+        }
+        public VecTransferInventoryItemResponse QueryTransferInventory(Account account) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeVecTransferInventoryItemResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_query_transfer_inventory(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), ref _status)
+)
+            ));
+        }
+        public VecTransferRecordResponse QueryTransfers(Account account, string startDate, string endDate, string stockNo) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeVecTransferRecordResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_query_transfers(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterString.INSTANCE.Lower(startDate), FfiConverterString.INSTANCE.Lower(endDate), FfiConverterString.INSTANCE.Lower(stockNo), ref _status)
+)
+            ));
+        }
+        public ReserveCashRecordResponse ReserveCash(Account account, long amount) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeReserveCashRecordResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_reserve_cash(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterInt64.INSTANCE.Lower(amount), ref _status)
+)
+            ));
+        }
+        public ReserveStockRecordResponse ReserveStock(Account account, string stockNo, long quantity) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeReserveStockRecordResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_reserve_stock(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterString.INSTANCE.Lower(stockNo), FfiConverterInt64.INSTANCE.Lower(quantity), ref _status)
 )
             ));
         }
@@ -511,6 +565,15 @@ namespace DorriNix.Sdk {
     (ref UniffiRustCallStatus _status) =>
     _UniFFILib.uniffi_syralor_fn_method_stockfunctions_trail_profit(thisPtr,
         FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterString.INSTANCE.Lower(startDate), FfiConverterString.INSTANCE.Lower(endDate), FfiConverterTypeStopSign.INSTANCE.Lower(stopSign), FfiConverterTypeTrailOrder.INSTANCE.Lower(trailOrder), ref _status)
+)
+            ));
+        }
+        public TransferRecordResponse TransferStock(Account account, string targetBranchNo, string targetAccount, string stockNo, long quantity) {
+            return this.CallWithPointer(thisPtr =>
+                FfiConverterTypeTransferRecordResponse.INSTANCE.Lift(_UniffiHelpers.RustCallWithError(FfiConverterTypeSyralorError.INSTANCE,
+    (ref UniffiRustCallStatus _status) =>
+    _UniFFILib.uniffi_syralor_fn_method_stockfunctions_transfer_stock(thisPtr,
+        FfiConverterTypeAccount.INSTANCE.Lower(account), FfiConverterString.INSTANCE.Lower(targetBranchNo), FfiConverterString.INSTANCE.Lower(targetAccount), FfiConverterString.INSTANCE.Lower(stockNo), FfiConverterInt64.INSTANCE.Lower(quantity), ref _status)
 )
             ));
         }

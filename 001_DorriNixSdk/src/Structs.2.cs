@@ -45,6 +45,13 @@ class FfiConverterTypeStockFunctions: FfiConverter<StockFunctions, FfiType_Stock
     }
 }
 
+public record Account(
+    string name,
+    string branchNo,
+    string account,
+    string accountType
+);
+
 class FfiConverterTypeAccount: FfiConverterRustBuffer<Account> {
     public static FfiConverterTypeAccount INSTANCE = new FfiConverterTypeAccount();
 
@@ -84,6 +91,11 @@ class FfiConverterTypeAccount: FfiConverterRustBuffer<Account> {
 
 
 
+public record AccountRes(
+    string account,
+    string branchNo
+);
+
 class FfiConverterTypeAccountRes: FfiConverterRustBuffer<AccountRes> {
     public static FfiConverterTypeAccountRes INSTANCE = new FfiConverterTypeAccountRes();
 
@@ -111,6 +123,14 @@ class FfiConverterTypeAccountRes: FfiConverterRustBuffer<AccountRes> {
 }
 
 
+
+public record BankRemain(
+    string branchNo,
+    string account,
+    string currency,
+    long balance,
+    long availableBalance
+);
 
 class FfiConverterTypeBankRemain: FfiConverterRustBuffer<BankRemain> {
     public static FfiConverterTypeBankRemain INSTANCE = new FfiConverterTypeBankRemain();
@@ -149,6 +169,12 @@ class FfiConverterTypeBankRemain: FfiConverterRustBuffer<BankRemain> {
 
 
 
+public record BankRemainResponse(
+    bool isSuccess,
+    BankRemain? data,
+    string? message
+);
+
 class FfiConverterTypeBankRemainResponse: FfiConverterRustBuffer<BankRemainResponse> {
     public static FfiConverterTypeBankRemainResponse INSTANCE = new FfiConverterTypeBankRemainResponse();
 
@@ -184,6 +210,12 @@ class FfiConverterTypeBankRemainResponse: FfiConverterRustBuffer<BankRemainRespo
 }
 
 
+
+public record BatchResponse(
+    bool isSuccess,
+    List<BatchResult>? data,
+    string? message
+);
 
 class FfiConverterTypeBatchResponse: FfiConverterRustBuffer<BatchResponse> {
     public static FfiConverterTypeBatchResponse INSTANCE = new FfiConverterTypeBatchResponse();

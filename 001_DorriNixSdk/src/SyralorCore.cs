@@ -24,6 +24,16 @@ public class SyralorCore: ISyralorCore, System.IDisposable {
         this.pointer = pointer;
     }
 
+    public SyralorCore(ulong? pongInterval, ulong? missedCount, string? url) :
+        this(
+            _UniffiHelpers.RustCall((ref UniffiRustCallStatus _status) =>
+                _UniFFILib.uniffi_syralor_fn_constructor_fuboncore_new(
+                    FfiConverterOptionalUInt64.INSTANCE.Lower(pongInterval), FfiConverterOptionalUInt64.INSTANCE.Lower(missedCount), FfiConverterOptionalString.INSTANCE.Lower(url),
+                    ref _status)
+            )
+        ) {
+    }
+
     /// <summary>
     /// Gives up the reference only when Dispose was never called.
     /// </summary>

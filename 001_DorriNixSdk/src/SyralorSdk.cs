@@ -1,10 +1,13 @@
 namespace DorriNix.Sdk;
 
-using DorriNix.XSecurities.Order;
-using DorriNix.XSecurities.Order.FutOpt;
-using DorriNix.XSecurities.Reports;
-using DorriNix.XSecurities.PrimeRate;
-using DorriNix.XSecurities.Asset;
+
+public record BatchResult(
+    int functionType,
+    string date,
+    string branchNo,
+    string account,
+    string batchSeqNo
+);
 
 /// <summary>
 /// Encodes a BatchResult as five consecutive fields: one Int32 followed by four strings. Read,
@@ -54,6 +57,10 @@ internal class FfiConverterTypeBatchResult : FfiConverterRustBuffer<BatchResult>
     public static FfiConverterTypeBatchResult INSTANCE = new FfiConverterTypeBatchResult();
 }
 
+public record CancelResult(
+    Reply reply
+);
+
 /// <summary>
 /// CancelResult carries only its reply, so its encoding is exactly the Reply encoding, with no
 /// extra header.
@@ -76,6 +83,25 @@ internal class FfiConverterTypeCancelResult : FfiConverterRustBuffer<CancelResul
 
     public static FfiConverterTypeCancelResult INSTANCE = new FfiConverterTypeCancelResult();
 }
+
+public record CloseRecord(
+    string date,
+    string branchNo,
+    string account,
+    int positionKind,
+    string orderNo,
+    FutOptOrderType orderType,
+    string market,
+    string symbol,
+    string expiryDate,
+    double? strikePrice,
+    CallPut? callPut,
+    BsAction buySell,
+    double price,
+    int origLots,
+    double? transactionFee,
+    double? tax
+);
 
 /// <summary>
 /// CloseRecord mixes required and optional fields. strikePrice, callPut, transactionFee and tax use
@@ -160,6 +186,17 @@ internal class FfiConverterTypeCloseRecord : FfiConverterRustBuffer<CloseRecord>
 
     public static FfiConverterTypeCloseRecord INSTANCE = new FfiConverterTypeCloseRecord();
 }
+
+/// <summary>
+/// One trigger of a conditional order.
+/// </summary>
+public record Condition(
+    TradingType marketType,
+    string symbol,
+    TriggerContent trigger,
+    string triggerValue,
+    Operator comparison
+);
 
 /// <summary>
 /// Encodes a conditional-order trigger. triggerValue is carried as a string, not a number, so it is

@@ -2,6 +2,39 @@ namespace DorriNix.Sdk {
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 /// <summary>
+/// Margin account equity of one currency on one date.
+/// </summary>
+public record Equity(
+    string date,
+    string branchNo,
+    string account,
+    string currency,
+    double yesterdayBalance,
+    double todayBalance,
+    double initialMargin,
+    double maintenanceMargin,
+    double clearingMargin,
+    double todayEquity,
+    double todayDeposit,
+    double todayWithdrawal,
+    double todayTradingFee,
+    double todayTradingTax,
+    double receivablePremium,
+    double payablePremium,
+    double excessMargin,
+    double availableMargin,
+    double disgorgement,
+    double optPnl,
+    double optValue,
+    double optLongValue,
+    double optShortValue,
+    double futRealizedPnl,
+    double futUnrealizedPnl,
+    double buyLot,
+    double sellLot
+);
+
+/// <summary>
 /// Serializes an Equity as 4 strings followed by 23 doubles, in a fixed field order shared with the
 /// native side. Read, AllocationSize and Write must list the fields in the same sequence, or every
 /// later field is decoded from the wrong bytes.
@@ -119,6 +152,12 @@ internal class FfiConverterTypeEquity: FfiConverterRustBuffer<Equity> {
     /// </summary>
     public static FfiConverterTypeEquity INSTANCE = new FfiConverterTypeEquity();
 }
+
+public record EstimateMargin(
+    string date,
+    string currency,
+    double estimateMargin
+);
 
 /// <summary>
 /// Serializes an EstimateMargin as date, currency, then the margin amount, in that fixed order.

@@ -297,6 +297,54 @@ namespace DorriNix.Sdk {
 
 
     /// <summary>
+    /// Day-trade eligibility of one stock, with its price limits for the day.
+    /// </summary>
+    public record DayTradeStockInfo(
+        string stockNo,
+        string stockName,
+        string daytradeStatus,
+        double referencePrice,
+        double limitUpPrice,
+        double limitDownPrice
+    );
+
+    class FfiConverterTypeDayTradeStockInfo: FfiConverterRustBuffer<DayTradeStockInfo> {
+        public static FfiConverterTypeDayTradeStockInfo INSTANCE = new FfiConverterTypeDayTradeStockInfo();
+
+        public override DayTradeStockInfo Read(BigEndianStream stream) {
+            return new DayTradeStockInfo(
+                stockNo: FfiConverterString.INSTANCE.Read(stream),
+                stockName: FfiConverterString.INSTANCE.Read(stream),
+                daytradeStatus: FfiConverterString.INSTANCE.Read(stream),
+                referencePrice: FfiConverterDouble.INSTANCE.Read(stream),
+                limitUpPrice: FfiConverterDouble.INSTANCE.Read(stream),
+                limitDownPrice: FfiConverterDouble.INSTANCE.Read(stream)
+            );
+        }
+
+        public override int AllocationSize(DayTradeStockInfo value) {
+            return
+                FfiConverterString.INSTANCE.AllocationSize(value.stockNo) +
+                FfiConverterString.INSTANCE.AllocationSize(value.stockName) +
+                FfiConverterString.INSTANCE.AllocationSize(value.daytradeStatus) +
+                FfiConverterDouble.INSTANCE.AllocationSize(value.referencePrice) +
+                FfiConverterDouble.INSTANCE.AllocationSize(value.limitUpPrice) +
+                FfiConverterDouble.INSTANCE.AllocationSize(value.limitDownPrice);
+        }
+
+        public override void Write(DayTradeStockInfo value, BigEndianStream stream) {
+            FfiConverterString.INSTANCE.Write(value.stockNo, stream);
+            FfiConverterString.INSTANCE.Write(value.stockName, stream);
+            FfiConverterString.INSTANCE.Write(value.daytradeStatus, stream);
+            FfiConverterDouble.INSTANCE.Write(value.referencePrice, stream);
+            FfiConverterDouble.INSTANCE.Write(value.limitUpPrice, stream);
+            FfiConverterDouble.INSTANCE.Write(value.limitDownPrice, stream);
+        }
+    }
+
+
+
+    /// <summary>
     /// Converts an optional DayTradeStockInfo record using the tag-then-body layout.
     /// </summary>
     class FfiConverterOptionalTypeDayTradeStockInfo: FfiConverterRustBuffer<DayTradeStockInfo?> {

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Linq;
 using MivoVan.HttpClient;
 using MivoVan.WebsocketClient;
-using MivoVan.WebsocketModels;
 
 namespace DorriNix.Sdk {
 /// <summary>

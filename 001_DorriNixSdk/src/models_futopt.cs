@@ -3,6 +3,23 @@ using System.Buffers.Binary;
 
 namespace DorriNix.Sdk {
     /// <summary>
+    /// A futures/options order; buySell2 and symbol2 are set only for the second leg of a spread.
+    /// </summary>
+    public record FutOptOrder(
+        BsAction buySell,
+        string symbol,
+        BsAction? buySell2,
+        string? symbol2,
+        string? price,
+        long lot,
+        FutOptMarketType marketType,
+        FutOptPriceType priceType,
+        TimeInForce timeInForce,
+        FutOptOrderType orderType,
+        string? userDef
+    );
+
+    /// <summary>
     /// Converts a futures/options order to and from the byte buffer shared with the native library.
     /// Read, Write and AllocationSize must walk the fields in the same order, because the buffer
     /// carries no field names and the other side decodes by position alone.
@@ -70,6 +87,19 @@ namespace DorriNix.Sdk {
     public static FfiConverterTypeFutOptOrder INSTANCE = new FfiConverterTypeFutOptOrder();
 }
 
+    public record FutOptOrderDetail(
+        int? functionType,
+        string modifiedTime,
+        long? beforeLot,
+        long? afterLot,
+        double? beforePrice,
+        double? afterPrice,
+        double? filledMoney,
+        string? errorMessage,
+        int? status,
+        string? errMsg
+    );
+
     /// <summary>
     /// Converts a record of one order modification; same positional rule as the order converter
     /// applies.
@@ -126,6 +156,12 @@ namespace DorriNix.Sdk {
 }
     public static FfiConverterTypeFutOptOrderDetail INSTANCE = new FfiConverterTypeFutOptOrderDetail();
 }
+
+    public record FutOptOrderResponse(
+        bool isSuccess,
+        FutOptOrderResult? data,
+        string? message
+    );
 
     /// <summary>
     /// Converts the result of an order call: a success flag, an optional result payload and an

@@ -1,5 +1,33 @@
 namespace DorriNix.Sdk {
 	/// <summary>
+	/// One fill of a futures/options order; the Leg2 fields are set only for a spread.
+	/// </summary>
+	public record FutOptFilledData(
+		string date,
+		string branchNo,
+		string account,
+		string orderNo,
+		string? seqNo,
+		string symbol,
+		BsAction buySell,
+		string filledNo,
+		double filledAvgPrice,
+		int filledLot,
+		double filledPrice,
+		FutOptOrderType orderType,
+		string filledTime,
+		string? expiryDate,
+		double? strikePrice,
+		CallPut? callPut,
+		string? symbolLeg2,
+		string? expiryDateLeg2,
+		double? strikePriceLeg2,
+		CallPut? callPutLeg2,
+		BsAction? buySellLeg2,
+		string? userDef
+	);
+
+	/// <summary>
 	/// Converts a futures/options fill record to and from the big-endian buffer shared with the
 	/// native core.
 	/// </summary>
@@ -112,6 +140,16 @@ namespace DorriNix.Sdk {
 }
 
 namespace DorriNix.Sdk {
+	public record FutOptModifyLot(
+		string txse,
+		string orderNo,
+		string date,
+		FutOptMarketType marketType,
+		string asty,
+		string symbol,
+		long newQuantity
+	);
+
 	/// <summary>
 	/// Converts a futures/options lot-change request to and from the shared buffer.
 	/// </summary>
@@ -157,6 +195,18 @@ namespace DorriNix.Sdk {
 }
 
 namespace DorriNix.Sdk {
+	public record FutOptModifyPrice(
+		string txse,
+		string orderNo,
+		string date,
+		string asty,
+		FutOptMarketType marketType,
+		FutOptPriceType priceType,
+		string stockNo,
+		string? newPrice,
+		FutOptPriceType? newPriceType
+	);
+
 	/// <summary>
 	/// Converts a futures/options price-change request to and from the shared buffer.
 	/// </summary>

@@ -1,0 +1,7 @@
+namespace MivoVan.QueryModels.FuOpt.Historical;
+
+public enum TradeSession
+{
+    Regular,
+    AfterHours,
+}
