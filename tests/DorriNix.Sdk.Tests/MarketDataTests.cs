@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
 using System.Text.Json;
 using MarketDataStub;
 using MivoVan.HttpClient;
@@ -13,23 +12,13 @@ using OwnershipSort = MivoVan.QueryModels.Stock.History.SortType;
 namespace DorriNix.Sdk.Tests;
 
 /// <summary>
-/// MarketData as a user gets it: InitRealtime after login, REST clients against the market-data
-/// stand-in on a free loopback port (named to the native core by SYRALOR_STUB_REALTIME_URL), and the
-/// websocket URLs of each mode.
+/// MarketData as a user gets it: InitRealtime after login, the REST clients against the market-data
+/// stand-in, and the websocket URLs of each mode. The native core reads its URL settings with getenv,
+/// which Environment.SetEnvironmentVariable does not reach, so the server listens on the core's
+/// default port 18080; the tests of this class run one at a time and no other class uses that port.
 /// </summary>
 public class MarketDataTests
 {
-    static MarketDataServer StartServer()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        var server = new MarketDataServer(port);
-        Environment.SetEnvironmentVariable("SYRALOR_STUB_REALTIME_URL", server.BaseUrl);
-        return server;
-    }
-
     static async Task<JsonElement> Ok(Task<HttpResponseMessage> call)
     {
         var response = await call;
@@ -48,7 +37,7 @@ public class MarketDataTests
     [Fact]
     public async Task RestClientsQueryTheRealtimeRestUrl()
     {
-        using var server = StartServer();
+        using var server = new MarketDataServer(18080);
         var session = new Session();
         session.Sdk.InitRealtime();
         var rest = session.Sdk.MarketData!.RestClient;
@@ -79,7 +68,7 @@ public class MarketDataTests
     [Fact]
     public async Task RestCallWithoutKeyIsRefused()
     {
-        using var server = StartServer();
+        using var server = new MarketDataServer(18080);
         var rest = BriveroHttpClientFactory.Create(string.Empty, server.BaseUrl);
 
         var response = await rest.Ownership.EtfHoldings("0050");

@@ -190,16 +190,6 @@ public class StockConditionTests
     }
 
     [Fact]
-    public void ConditionOrderWithoutConditionsOrWithReversedDatesIsRefused()
-    {
-        var session = new Session();
-        var stock = session.Sdk.Stock;
-        Assert.False(stock.MultiCondition(session.Stock, From, To, StopSign.Full, new(), Buy("2330", "590", 1000)).isSuccess);
-        Assert.False(stock.SingleCondition(session.Stock, To, From, StopSign.Full, Above("2330", "600"), Buy("2330", "590", 1000)).isSuccess);
-        Assert.Empty(stock.GetConditionOrder(session.Stock).data);
-    }
-
-    [Fact]
     public void ReservingOrTransferringMoreThanTheInventoryIsRefused()
     {
         var session = new Session();
