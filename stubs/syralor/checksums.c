@@ -1,5 +1,5 @@
 /* Stand-in for the broker's native core: the API checksums the bindings check at load time.
- * Generated from the constants in 001_DorriNixSdk/src/_UniFFILib.cs; regenerate, do not edit. */
+ * The values are the constants that 001_DorriNixSdk/src/_UniFFILib.cs checks. */
 #include "stub.h"
 
 uint16_t uniffi_syralor_checksum_method_accounting_bank_remain(void) { return 65068; }
