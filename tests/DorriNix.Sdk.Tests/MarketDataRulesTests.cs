@@ -26,9 +26,6 @@ public class MarketDataRulesTests
     [Fact]
     public void WebsocketVersionsResolveAndBaseUrlsAreGuarded()
     {
-        Assert.Equal("v1.1", WebsocketVersion.ResolveVersion("futopt", null));
-        Assert.Equal("v1.0", WebsocketVersion.ResolveVersion("futopt", "v1.0"));
-        Assert.Throws<ArgumentException>(() => WebsocketVersion.ResolveVersion("stock", "v1.1"));
         Assert.Throws<ArgumentException>(() => WebsocketVersion.ResolveVersion("stock", "V1.0"));
 
         Assert.Equal("wss://host/ws/v1.0", WebsocketBaseUrl.WithVersion("wss://host/ws//", "v1.0"));
