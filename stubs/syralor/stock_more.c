@@ -752,44 +752,33 @@ RustBuffer STOCK_FN(reserve_stock)(void *ptr, RustBuffer account, RustBuffer sto
     return leave(ptr, ret);
 }
 
-RustBuffer STOCK_FN(query_reserved_stocks)(void *ptr, RustBuffer account, RustCallStatus *st) {
+/* One item per symbol the account has filled whose share count is above zero: symbol, market, shares. */
+static RustBuffer shares_list(void *ptr, RustBuffer account, int64_t (*shares)(Session *, const Account *, const char *), RustCallStatus *st) {
     Session *s = stub_enter(ptr);
     Account *a = need_account(s, account, ACCT_STOCK, st);
     if (!a) return stub_leave(ptr, rb_new(0));
     int n = 0;
     for (int i = 0; i < s->fills.n; i++)
-        n += first_fill(s, a, i) && reserved_shares(s, a, ((Fill *)s->fills.v[i])->symbol) > 0;
+        n += first_fill(s, a, i) && shares(s, a, ((Fill *)s->fills.v[i])->symbol) > 0;
     W w = {0};
     resp_ok(&w);
     w_i32(&w, n);
     for (int i = 0; i < s->fills.n; i++) {
         const char *sym = ((Fill *)s->fills.v[i])->symbol;
-        if (!first_fill(s, a, i) || reserved_shares(s, a, sym) <= 0) continue;
+        if (!first_fill(s, a, i) || shares(s, a, sym) <= 0) continue;
         w_str(&w, sym);
         w_enum(&w, MKT_MAIN);
-        w_i64(&w, reserved_shares(s, a, sym));
+        w_i64(&w, shares(s, a, sym));
     }
     return stub_leave(ptr, resp_done(&w));
 }
 
+RustBuffer STOCK_FN(query_reserved_stocks)(void *ptr, RustBuffer account, RustCallStatus *st) {
+    return shares_list(ptr, account, reserved_shares, st);
+}
+
 RustBuffer STOCK_FN(query_transfer_inventory)(void *ptr, RustBuffer account, RustCallStatus *st) {
-    Session *s = stub_enter(ptr);
-    Account *a = need_account(s, account, ACCT_STOCK, st);
-    if (!a) return stub_leave(ptr, rb_new(0));
-    int n = 0;
-    for (int i = 0; i < s->fills.n; i++)
-        n += first_fill(s, a, i) && available(s, a, ((Fill *)s->fills.v[i])->symbol) > 0;
-    W w = {0};
-    resp_ok(&w);
-    w_i32(&w, n);
-    for (int i = 0; i < s->fills.n; i++) {
-        const char *sym = ((Fill *)s->fills.v[i])->symbol;
-        if (!first_fill(s, a, i) || available(s, a, sym) <= 0) continue;
-        w_str(&w, sym);
-        w_enum(&w, MKT_MAIN);
-        w_i64(&w, available(s, a, sym));
-    }
-    return stub_leave(ptr, resp_done(&w));
+    return shares_list(ptr, account, available, st);
 }
 
 static void w_transfer(W *w, const Transfer *t) {
