@@ -18,7 +18,7 @@ foreach (var account in login.data!)
     Console.WriteLine($"  account {account.branchNo}-{account.account} {account.accountType} {account.name}");
 var stock = login.data!.First(a => a.accountType == "stock");
 
-var limit = sdk.Stock.PlaceOrder(stock, new Order(BsAction.Buy, "2330", "580", 1000, MarketType.Regular, PriceType.Limit, TimeInForce.ROD, OrderType.Cash, "limit"));
+var limit = sdk.Stock.PlaceOrder(stock, new Order(BsAction.Buy, "2330", "300", 1000, MarketType.Regular, PriceType.Limit, TimeInForce.ROD, OrderType.Cash, "limit"));
 Console.WriteLine($"limit order: {limit.data?.orderNo} {limit.data?.price} x {limit.data?.quantity}");
 var market = sdk.Stock.PlaceOrder(stock, new Order(BsAction.Buy, "2330", null, 2000, MarketType.Regular, PriceType.Market, TimeInForce.ROD, OrderType.Cash, "market"));
 Console.WriteLine($"market order: {market.data?.orderNo} filled {market.data?.filledQty}");

@@ -14,7 +14,7 @@
 #define SHORT_MARGIN_RATE 0.9               /* share of a short sale's proceeds put up as margin */
 #define FUTOPT_START_EQUITY 1000000.0       /* futures/options account balance before any fill */
 #define POINT_VALUE 50.0                    /* money per point per lot */
-#define INITIAL_MARGIN_RATE 0.1             /* of the contract value at the reference price */
+#define INITIAL_MARGIN_RATE 0.1             /* of the contract value at the current price */
 #define MAINTENANCE_MARGIN_RATE 0.075
 #define CLEARING_MARGIN_RATE 0.07
 
@@ -197,7 +197,7 @@ RustBuffer ACC_FN(inventories)(void *ptr, RustBuffer account, RustCallStatus *st
     return stub_leave(ptr, resp_done(&w));
 }
 
-/* One Unrealized per held position, valued at the reference price. */
+/* One Unrealized per held position, valued at the symbol's current price. */
 RustBuffer ACC_FN(unrealized_gains_and_loses)(void *ptr, RustBuffer account, RustCallStatus *st) {
     Session *s;
     Account *a = stock_enter(ptr, account, st, &s);
@@ -215,7 +215,7 @@ RustBuffer ACC_FN(unrealized_gains_and_loses)(void *ptr, RustBuffer account, Rus
         Pos *p = pos.v[i];
         if (!p->q) continue;
         int side = p->q > 0 ? BS_BUY : BS_SELL;
-        double pnl = (ref_price(p->symbol) - avg_of(p)) * p->q;
+        double pnl = (cur_price(s, p->symbol) - avg_of(p)) * p->q;
         w_str(&w, today);
         w_str(&w, a->account);
         w_str(&w, a->branch);
@@ -359,7 +359,7 @@ RustBuffer ACC_FN(query_settlement)(void *ptr, RustBuffer account, RustBuffer ra
 }
 
 /* From the positions held on margin (margin buys) and short: the lent part of the margin buys'
- * cost, the short sales' margin and proceeds (collateral), all against reference-price values. */
+ * cost, the short sales' margin and proceeds (collateral), all against current-price values. */
 RustBuffer ACC_FN(maintenance)(void *ptr, RustBuffer account, RustCallStatus *st) {
     Session *s;
     Account *a = stock_enter(ptr, account, st, &s);
@@ -369,7 +369,7 @@ RustBuffer ACC_FN(maintenance)(void *ptr, RustBuffer account, RustCallStatus *st
     double margin_value = 0, short_value = 0, short_margin = 0, collateral = 0, loan = 0;
     for (int i = 0; i < pos.n; i++) {
         Pos *p = pos.v[i];
-        double value = ref_price(p->symbol) * qabs(p->q), cost = fabs(p->cost);
+        double value = cur_price(s, p->symbol) * qabs(p->q), cost = fabs(p->cost);
         if (p->ot == OT_MARGIN && p->q > 0) margin_value += value, loan += llround(cost * MARGIN_LOAN_RATE);
         else if (p->ot == OT_SHORT && p->q < 0) short_value += value, short_margin += llround(cost * SHORT_MARGIN_RATE), collateral += llround(cost);
         else continue;
@@ -392,13 +392,13 @@ RustBuffer ACC_FN(maintenance)(void *ptr, RustBuffer account, RustCallStatus *st
     for (int i = 0; i < held.n; i++) {
         Pos *p = held.v[i];
         int on_margin = p->ot == OT_MARGIN;
-        double value = ref_price(p->symbol) * qabs(p->q), cost = fabs(p->cost);
+        double value = cur_price(s, p->symbol) * qabs(p->q), cost = fabs(p->cost);
         int64_t lent = llround(cost * MARGIN_LOAN_RATE), sm = llround(cost * SHORT_MARGIN_RATE), coll = llround(cost);
         w_str(&w, p->symbol);
         w_str(&w, p->last->order->order_no);
         w_oenum(&w, p->ot);
         w_oi64(&w, 1, qabs(p->q));
-        w_of64(&w, 1, ref_price(p->symbol));
+        w_of64(&w, 1, cur_price(s, p->symbol));
         w_of64(&w, 1, avg_of(p));
         w_oi64(&w, !on_margin, sm);
         w_of64(&w, !on_margin, coll);
@@ -417,20 +417,20 @@ RustBuffer ACC_FN(maintenance)(void *ptr, RustBuffer account, RustCallStatus *st
 typedef struct {
     int kind;                               /* positionKind: 1 futures, 2 options */
     int side;
-    double avg, ref, pnl, value, premium, initial, maintenance, clearing;
+    double avg, price, pnl, value, premium, initial, maintenance, clearing;   /* price: the current one */
     int64_t lots, tradable;
 } FoPos;
 
 static int fo_kind(const Order *o) { return o->market_type == FMT_OPTION || o->market_type == FMT_OPTION_NIGHT ? 2 : 1; }
 
 static FoPos fo_pos(Session *s, Account *a, const Pos *p) {
-    FoPos r = { fo_kind(p->last->order), p->q > 0 ? BS_BUY : BS_SELL, avg_of(p), ref_price(p->symbol) };
+    FoPos r = { fo_kind(p->last->order), p->q > 0 ? BS_BUY : BS_SELL, avg_of(p), cur_price(s, p->symbol) };
     r.lots = qabs(p->q);
     r.tradable = r.lots - pending(s, a, OBJ_FUTOPT, p, r.side == BS_BUY ? BS_SELL : BS_BUY, -1);
-    r.pnl = (r.ref - r.avg) * p->q * POINT_VALUE;
-    r.value = r.kind == 2 ? r.ref * p->q * POINT_VALUE : 0;
+    r.pnl = (r.price - r.avg) * p->q * POINT_VALUE;
+    r.value = r.kind == 2 ? r.price * p->q * POINT_VALUE : 0;
     r.premium = r.kind == 2 ? r.avg * r.lots * POINT_VALUE : 0;
-    double contract = r.ref * r.lots * POINT_VALUE;
+    double contract = r.price * r.lots * POINT_VALUE;
     r.initial = contract * INITIAL_MARGIN_RATE;
     r.maintenance = contract * MAINTENANCE_MARGIN_RATE;
     r.clearing = contract * CLEARING_MARGIN_RATE;
@@ -465,7 +465,7 @@ RustBuffer FOA_FN(query_single_position)(void *ptr, RustBuffer account, RustCall
         Pos *p = pos.v[i];
         if (!p->q) continue;
         FoPos r = fo_pos(s, a, p);
-        snprintf(price, SLEN, "%.2f", r.ref);
+        snprintf(price, SLEN, "%.2f", r.price);
         w_str(&w, today);
         w_str(&w, a->branch);
         w_str(&w, a->account);
@@ -507,7 +507,7 @@ RustBuffer FOA_FN(query_hybrid_position)(void *ptr, RustBuffer account, RustCall
         Pos *p = pos.v[i];
         if (!p->q) continue;
         FoPos r = fo_pos(s, a, p);
-        snprintf(price, SLEN, "%.2f", r.ref);
+        snprintf(price, SLEN, "%.2f", r.price);
         w_str(&w, today);
         w_str(&w, a->branch);
         w_str(&w, a->account);
@@ -576,7 +576,7 @@ RustBuffer FOA_FN(query_margin_equity)(void *ptr, RustBuffer account, RustCallSt
     for (int i = 0; i < s->orders.n; i++) {
         Order *o = s->orders.v[i];
         if (o->kind == OBJ_FUTOPT && o->acct == a && o->status == ST_OPEN)
-            ordered += (o->cur_qty - o->filled_qty) * ref_price(o->symbol) * POINT_VALUE * INITIAL_MARGIN_RATE;
+            ordered += (o->cur_qty - o->filled_qty) * cur_price(s, o->symbol) * POINT_VALUE * INITIAL_MARGIN_RATE;
     }
     int any = 0;
     for (int i = 0; i < s->fills.n && !any; i++) any = ((Fill *)s->fills.v[i])->kind == OBJ_FUTOPT && ((Fill *)s->fills.v[i])->acct == a;

@@ -110,6 +110,7 @@ static void session_free(Session *s) {
     vec_free(&s->orders, order_free);
     vec_free(&s->fills, free);
     vec_free(&s->batches, batch_free);
+    vec_free(&s->prices, free);
     for (int i = 0; i < STORE_COUNT; i++) vec_free(&s->store[i], free);
     free(s->url);
     free(s);
@@ -264,6 +265,35 @@ double ref_price(const char *symbol) {
     uint32_t h = 2166136261u;
     for (; *symbol; symbol++) h = (h ^ (uint8_t)*symbol) * 16777619u;
     return 10.0 + (h % 9901) / 10.0;
+}
+
+/* The market of a core object: a symbol trades at its reference price until its first fill. */
+typedef struct { char symbol[SLEN]; double price; } Price;
+
+static Price *price_of(Session *s, const char *symbol) {
+    for (int i = 0; i < s->prices.n; i++)
+        if (!strcmp(((Price *)s->prices.v[i])->symbol, symbol)) return s->prices.v[i];
+    return NULL;
+}
+
+double cur_price(Session *s, const char *symbol) {
+    Price *p = price_of(s, symbol);
+    return p ? p->price : ref_price(symbol);
+}
+
+void set_price(Session *s, const char *symbol, double price) {
+    Price *p = price_of(s, symbol);
+    if (!p) {
+        p = calloc(1, sizeof *p);
+        snprintf(p->symbol, SLEN, "%s", symbol);
+        vec_push(&s->prices, p);
+    }
+    p->price = price;
+}
+
+int crosses(Session *s, const Order *o) {
+    double now = cur_price(s, o->symbol);
+    return o->buy_sell == BS_BUY ? o->price >= now : o->price <= now;
 }
 
 const char *getenv_or(const char *name, const char *def) {

@@ -35,7 +35,7 @@ static void w_fo_result(W *w, const Order *o, const char *error_message, int wit
     w_of64(w, 0, 0);
     w_oenum(w, 0);
     w_oenum(w, o->buy_sell2);
-    w_oenum(w, o->price_type);
+    w_oenum(w, o->placed_price_type);
     w_of64(w, o->has_price, first_price(o));
     w_of64(w, o->has_price, o->price);
     w_oi64(w, 1, o->qty);
@@ -119,7 +119,7 @@ static void add_detail(Order *o) {
     vec_push(&o->details, d);
 }
 
-/* Fills the lots left of the order at its price (the reference price for a market order). */
+/* Fills the lots left of the order at its price, which becomes the symbol's price. */
 static void fill(Session *s, Order *o) {
     Fill *f = calloc(1, sizeof *f);
     f->kind = OBJ_FUTOPT;
@@ -134,6 +134,7 @@ static void fill(Session *s, Order *o) {
     f->qty = o->cur_qty - o->filled_qty;
     f->price = o->price;
     vec_push(&s->fills, f);
+    set_price(s, f->symbol, f->price);
     o->filled_qty += f->qty;
     o->filled_money += f->qty * f->price;
     o->status = ST_FILLED;
@@ -146,7 +147,8 @@ static void fill(Session *s, Order *o) {
 static int market_priced(int type) { return type == FPT_MARKET || type == FPT_RANGE_MARKET; }
 
 /* The price per point an order of this type carries, or < 0 when a limit price is missing or bad. */
-static double price_for(const char *symbol, int type, const char *text) {
+static double price_for(Session *s, const char *symbol, int type, const char *text) {
+    if (market_priced(type)) return cur_price(s, symbol);
     if (type != FPT_LIMIT) return ref_price(symbol);
     char *end;
     double p = text ? strtod(text, &end) : -1;
@@ -154,7 +156,7 @@ static double price_for(const char *symbol, int type, const char *text) {
 }
 
 /* Reads a FutOptOrder record into o. */
-static void r_fo_order(R *r, Order *o) {
+static void r_fo_order(R *r, Order *o, Session *s) {
     char price[SLEN];
     memset(o, 0, sizeof *o);
     o->buy_sell = r_i32(r);
@@ -168,7 +170,7 @@ static void r_fo_order(R *r, Order *o) {
     o->tif = r_i32(r);
     o->order_type = r_i32(r);
     o->has_user_def = r_ostrn(r, o->user_def, SLEN);
-    o->price = price_for(o->symbol, o->price_type, has_price ? price : NULL);
+    o->price = price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
     o->has_price = o->price >= 0;
 }
 
@@ -182,6 +184,7 @@ static const char *check_order(const Order *o) {
 /* Books a new order; returns NULL with *err set when it is refused. */
 static Order *place(Session *s, Account *a, Order *in, const char *batch, const char **err) {
     in->acct = a;
+    in->placed_price_type = in->price_type;
     *err = check_order(in);
     if (*err) {
         in->status = ST_REJECTED;
@@ -204,7 +207,7 @@ static Order *place(Session *s, Account *a, Order *in, const char *batch, const 
     add_detail(o);
     vec_push(&s->orders, o);
     emit(s, a, CB_FUTOPT_ORDER, NULL, order_buf(o));
-    if (market_priced(o->price_type)) fill(s, o);
+    if (crosses(s, o)) fill(s, o);
     return o;
 }
 
@@ -236,14 +239,14 @@ static const char *modify_price(Session *s, Order *o, const char *new_price, int
     if (err) return err;
     int type = new_type ? new_type : FPT_LIMIT;
     if (!new_type && !new_price) return "a new price or price type is needed";
-    double p = price_for(o->symbol, type, new_price);
+    double p = price_for(s, o->symbol, type, new_price);
     if (p < 0) return "limit order needs a positive price";
     o->before_qty = o->cur_qty;
     o->before_price = o->price;
     o->price = p;
     o->price_type = type;
     changed(s, o, FN_MODIFY_PRICE);
-    if (market_priced(type)) fill(s, o);
+    if (crosses(s, o)) fill(s, o);
     return NULL;
 }
 
@@ -381,7 +384,7 @@ RustBuffer FO_FN(place_order)(void *ptr, RustBuffer account, RustBuffer order, R
     Account *a = need_account(s, account, ACCT_FUTOPT, st);
     Order in;
     R r = r_open(order);
-    r_fo_order(&r, &in);
+    r_fo_order(&r, &in, s);
     int ok = r_done(&r);
     rb_free(order);
     if (!a) return stub_leave(ptr, rb_new(0));
@@ -460,7 +463,7 @@ static RustBuffer batch(void *ptr, RustBuffer account, RustBuffer items, int op,
         Ref k;
         if (op == B_PLACE) {
             Order in;
-            r_fo_order(&r, &in);
+            r_fo_order(&r, &in, s);
             if (r.bad) break;
             o = place(s, a, &in, b->seq_no, &err);
             if (!o) {
@@ -722,7 +725,7 @@ RustBuffer FO_FN(query_estimate_margin)(void *ptr, RustBuffer account, RustBuffe
     Account *a = need_account(s, account, ACCT_FUTOPT, st);
     Order in;
     R r = r_open(order);
-    r_fo_order(&r, &in);
+    r_fo_order(&r, &in, s);
     int ok = r_done(&r);
     rb_free(order);
     if (!a) return stub_leave(ptr, rb_new(0));

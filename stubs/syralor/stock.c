@@ -22,7 +22,7 @@ void w_order_result(W *w, const Order *o, const char *error_message, int with_de
     w_enum(w, o->market_type ? o->market_type : MT_REGULAR);
     w_ostr(w, o->symbol);
     w_oenum(w, o->buy_sell);
-    w_oenum(w, o->price_type);
+    w_oenum(w, o->placed_price_type);
     w_of64(w, o->has_price, first_price(o));
     w_oi64(w, 1, o->qty);
     w_oenum(w, o->tif);
@@ -98,7 +98,7 @@ static void add_detail(Order *o) {
     vec_push(&o->details, d);
 }
 
-/* Fills what is left of the order at the reference price and reports it. */
+/* Fills what is left of the order at its price, which becomes the symbol's price, and reports it. */
 static void fill(Session *s, Order *o) {
     Fill *f = calloc(1, sizeof *f);
     f->kind = OBJ_STOCK;
@@ -113,6 +113,7 @@ static void fill(Session *s, Order *o) {
     f->qty = o->cur_qty - o->filled_qty;
     f->price = o->price;
     vec_push(&s->fills, f);
+    set_price(s, f->symbol, f->price);
     o->filled_qty += f->qty;
     o->filled_money += f->qty * f->price;
     o->status = ST_FILLED;
@@ -123,10 +124,11 @@ static void fill(Session *s, Order *o) {
 }
 
 /* The price an order of this type carries, or < 0 when a limit price is missing or bad. */
-static double price_for(const char *symbol, int type, const char *text) {
+static double price_for(Session *s, const char *symbol, int type, const char *text) {
     double ref = ref_price(symbol);
     switch (type) {
-    case PT_MARKET: case PT_REFERENCE: return ref;
+    case PT_MARKET: return cur_price(s, symbol);
+    case PT_REFERENCE: return ref;
     case PT_LIMIT_UP: return round(ref * 110) / 100;
     case PT_LIMIT_DOWN: return round(ref * 90) / 100;
     default: {
@@ -138,7 +140,7 @@ static double price_for(const char *symbol, int type, const char *text) {
 }
 
 /* Reads an Order record into o; returns 0 on a malformed buffer. */
-static int r_order(R *r, Order *o) {
+static int r_order(R *r, Order *o, Session *s) {
     char price[SLEN];
     memset(o, 0, sizeof *o);
     o->buy_sell = r_i32(r);
@@ -152,13 +154,14 @@ static int r_order(R *r, Order *o) {
     o->has_user_def = r_ostrn(r, o->user_def, SLEN);
     if (r->bad) return 0;
     o->has_price = 1;
-    o->price = price_for(o->symbol, o->price_type, has_price ? price : NULL);
+    o->price = price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
     return 1;
 }
 
 /* Books a new order; returns NULL with *err set when it is refused. */
 static Order *place(Session *s, Account *a, Order *in, const char *batch, const char **err) {
     in->acct = a;
+    in->placed_price_type = in->price_type;
     *err = !in->symbol[0] ? "symbol is empty"
          : in->qty <= 0 ? "quantity must be positive"
          : in->price < 0 ? "limit order needs a positive price" : NULL;
@@ -183,7 +186,7 @@ static Order *place(Session *s, Account *a, Order *in, const char *batch, const 
     add_detail(o);
     vec_push(&s->orders, o);
     emit(s, a, CB_ORDER, NULL, order_buf(o));
-    if (o->price_type == PT_MARKET) fill(s, o);
+    if (crosses(s, o)) fill(s, o);
     return o;
 }
 
@@ -215,14 +218,14 @@ static const char *modify_price(Session *s, Order *o, const char *new_price, int
     if (err) return err;
     int type = new_type ? new_type : PT_LIMIT;
     if (!new_type && !new_price) return "a new price or price type is needed";
-    double p = price_for(o->symbol, type, new_price);
+    double p = price_for(s, o->symbol, type, new_price);
     if (p < 0) return "limit order needs a positive price";
     o->before_qty = o->cur_qty;
     o->before_price = o->price;
     o->price = p;
     o->price_type = type;
     changed(s, o, FN_MODIFY_PRICE);
-    if (type == PT_MARKET) fill(s, o);
+    if (crosses(s, o)) fill(s, o);
     return NULL;
 }
 
@@ -355,7 +358,7 @@ RustBuffer STOCK_FN(place_order)(void *ptr, RustBuffer account, RustBuffer order
     Account *a = need_account(s, account, ACCT_STOCK, st);
     Order in;
     R r = r_open(order);
-    int ok = r_order(&r, &in) && r_done(&r);
+    int ok = r_order(&r, &in, s) && r_done(&r);
     rb_free(order);
     if (!a) return stub_leave(ptr, RB_NONE);
     if (!ok) return bad_arg(ptr, st);
@@ -438,7 +441,7 @@ static RustBuffer batch(void *ptr, RustBuffer account, RustBuffer items, int op,
         Ref k;
         if (op == B_PLACE) {
             Order in;
-            if (!r_order(&r, &in)) break;
+            if (!r_order(&r, &in, s)) break;
             o = place(s, a, &in, b->seq_no, &err);
             if (!o) {
                 w_order_result(&w, &in, err, 0);

@@ -477,7 +477,7 @@ static void w_quote(W *w, Session *s, const char *symbol, int mt) {
     w_of64(w, n, open);
     w_of64(w, n, high);
     w_of64(w, n, low);
-    w_of64(w, n, last ? last->price : 0);
+    w_of64(w, n, cur_price(s, symbol));
     w_oi64(w, 1, volume);
     w_oi64(w, 1, n);
     w_oi64(w, 1, value);

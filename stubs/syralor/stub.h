@@ -62,9 +62,10 @@ enum { FMT_FUTURE = 1, FMT_OPTION, FMT_FUTURE_NIGHT, FMT_OPTION_NIGHT };
 enum { FOT_NEW = 1, FOT_CLOSE, FOT_AUTO, FOT_DAY_TRADE };
 enum { FPT_LIMIT = 1, FPT_MARKET, FPT_RANGE_MARKET, FPT_REFERENCE };
 
-/* Order status and function codes the stand-in reports (its own choice of numbers). */
+/* Order status codes the stand-in reports (its own choice of numbers); function codes as
+ * OrderResult.cs documents them. */
 enum { ST_OPEN = 10, ST_CANCELLED = 30, ST_FILLED = 50, ST_REJECTED = 90 };
-enum { FN_NEW = 0, FN_MODIFY_PRICE = 10, FN_MODIFY_QTY = 20, FN_CANCEL = 30 };
+enum { FN_NEW = 0, FN_MODIFY_PRICE = 1, FN_MODIFY_QTY = 2, FN_CANCEL = 10 };
 
 #define ACCT_STOCK "stock"
 #define ACCT_FUTOPT "futopt"
@@ -162,6 +163,7 @@ typedef struct Order {                      /* stock and futopt alike; enums hol
     char symbol[SLEN], symbol2[SLEN];
     int buy_sell, buy_sell2;
     int market_type, price_type, tif, order_type;
+    int placed_price_type;                  /* as placed; price_type is the current one */
     int has_price; double price;            /* current price; a market order carries its fill price */
     int64_t qty;                            /* as placed */
     int64_t cur_qty;                        /* after changes; a cancel leaves only what filled */
@@ -201,6 +203,7 @@ struct Session {
     char *url;                              /* constructor's url, NULL when not given */
     Account accounts[2]; int naccounts;     /* [0] stock, [1] futopt */
     Vec orders, fills, batches;             /* Order*, Fill*, Batch* in creation order */
+    Vec prices;                             /* Price*: each traded symbol's current price */
     Vec store[STORE_COUNT];
     int64_t counter;                        /* for generated numbers */
 };
@@ -216,6 +219,9 @@ void now_date(char *out);                  /* "YYYY/MM/DD" */
 void now_time(char *out);                  /* "HH:MM:SS.mmm" */
 int date_in(const char *date, const char *start, const char *end); /* compares digits; NULL/"" = open */
 double ref_price(const char *symbol);      /* a fixed reference price per symbol, 10.0 .. 1000.0 */
+double cur_price(Session *s, const char *symbol);              /* the last fill's price, else ref_price */
+void set_price(Session *s, const char *symbol, double price);  /* every fill sets it */
+int crosses(Session *s, const Order *o);   /* a buy at or above the current price, a sell at or below */
 const char *getenv_or(const char *name, const char *def);
 
 /* Response records (bool isSuccess, Option<T> data, Option<String> message). */

@@ -5,7 +5,8 @@ namespace DorriNix.Sdk.Tests;
 
 /// <summary>
 /// Stock and futures/options accounting through SyralorSDK, derived from the fills each test makes.
-/// Market orders fill at the symbol's reference price, which is also the price positions are valued at.
+/// Market orders fill at the symbol's current price, which every fill sets and positions are valued at; a
+/// limit order that reaches it fills at its own price.
 /// </summary>
 public class AccountingTests
 {
@@ -56,17 +57,20 @@ public class AccountingTests
     }
 
     [Fact]
-    public void UnrealizedValuesHeldSharesAtTheReferencePrice()
+    public void UnrealizedValuesHeldSharesAtTheCurrentPrice()
     {
         var session = new Session();
         var price = BuyThenSell(session, "2330");
+        session.Sdk.Stock.PlaceOrder(session.Stock, Stock(BsAction.Buy, "2330", "400", 1000));
+        var last = session.Events.Fills.Last().filledPrice;
         session.Sdk.Stock.PlaceOrder(session.Stock, Stock(BsAction.Sell, "2330", "9999", 500));
 
         var item = Assert.Single(session.Sdk.Accounting.UnrealizedGainsAndLoses(session.Stock).data!);
-        Assert.Equal(("2330", BsAction.Buy), (item.stockNo, item.buySell));
-        Assert.Equal(price, item.costPrice, 6);
-        Assert.Equal((2000L, 1500L), (item.todayQty, item.tradableQty));
-        Assert.Equal((0, 0), (item.unrealizedProfit, item.unrealizedLoss));
+        var cost = (2000 * price + 1000 * last) / 3000;
+        Assert.Equal(("2330", BsAction.Buy, 400.0), (item.stockNo, item.buySell, last));
+        Assert.Equal(cost, item.costPrice, 6);
+        Assert.Equal((3000L, 2500L), (item.todayQty, item.tradableQty));
+        Assert.Equal(((int)Money(3000 * (last - cost)), 0), (item.unrealizedProfit, item.unrealizedLoss));
     }
 
     [Fact]
@@ -74,16 +78,22 @@ public class AccountingTests
     {
         var session = new Session();
         var price = BuyThenSell(session, "2330");
+        // A limit buy above the price fills at its own price, and the market sell after it at that price.
+        session.Sdk.Stock.PlaceOrder(session.Stock, Stock(BsAction.Buy, "2330", "400", 1000));
         session.Sdk.Stock.PlaceOrder(session.Stock, Stock(BsAction.Sell, "2330", null, 500));
+        var sold = session.Events.Fills.Last().filledPrice;
+        var cost = (2000 * price + 1000 * 400.0) / 3000;
+        var profit = (int)Money(500 * (sold - cost));
 
         var realized = session.Sdk.Accounting.RealizedGainsAndLoses(session.Stock).data!;
-        Assert.Equal(new[] { 1000, 500 }, realized.Select(r => r.filledQty));
-        Assert.All(realized, r => Assert.Equal((BsAction.Sell, 0, 0), (r.buySell, r.realizedProfit, r.realizedLoss)));
-        Assert.All(realized, r => Assert.Equal(price, r.filledPrice, 6));
+        Assert.Equal(new[] { (1000, 0), (500, profit) }, realized.Select(r => (r.filledQty, r.realizedProfit)));
+        Assert.All(realized, r => Assert.Equal((BsAction.Sell, 0), (r.buySell, r.realizedLoss)));
+        Assert.Equal((price, cost), (realized[0].filledPrice, realized[1].filledPrice));
+        Assert.True(profit > 0);
 
         var summary = Assert.Single(session.Sdk.Accounting.RealizedGainsAndLosesSummary(session.Stock).data!);
-        Assert.Equal(("2330", 1500, 0L), (summary.stockNo, summary.filledQty, summary.realizedProfitAndLoss));
-        Assert.Equal(price, summary.filledAvgPrice, 6);
+        Assert.Equal(("2330", 1500, (long)profit), (summary.stockNo, summary.filledQty, summary.realizedProfitAndLoss));
+        Assert.Equal((1000 * price + 500 * sold) / 1500, summary.filledAvgPrice, 6);
         Assert.Equal(session.Events.Fills[0].date, summary.startDate);
     }
 
@@ -131,16 +141,20 @@ public class AccountingTests
     {
         var session = new Session();
         var futopt = session.Sdk.FutOpt;
-        var opened = futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Buy, "FUTA1", null, 3)).data!;
+        futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Buy, "FUTA1", null, 3));
         futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Sell, "FUTA1", null, 1));
-        futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Sell, "FUTA1", "99999", 1));
         var price = session.Events.FutOptFills.Last().filledPrice;
+        var added = futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Buy, "FUTA1", "500", 1)).data!;
+        futopt.PlaceOrder(session.FutOpt, Lots(BsAction.Sell, "FUTA1", "99999", 1));
+        var last = session.Events.FutOptFills.Last().filledPrice;
+        var cost = (2 * price + last) / 3;
 
         var single = Assert.Single(session.Sdk.FutOptAccounting.QuerySinglePosition(session.FutOpt).data!);
-        Assert.Equal((opened.orderNo, BsAction.Buy, 2L, 1L), (single.orderNo, single.buySell, single.origLots, single.tradableLot));
-        Assert.Equal(price, single.price!.Value, 6);
-        Assert.Equal(price, double.Parse(single.marketPrice, System.Globalization.CultureInfo.InvariantCulture), 6);
-        Assert.Equal(0, single.profitOrLoss, 6);
+        Assert.Equal((added.orderNo, BsAction.Buy, 3L, 2L, 500.0), (single.orderNo, single.buySell, single.origLots, single.tradableLot, last));
+        Assert.Equal(cost, single.price!.Value, 6);
+        Assert.Equal(last, double.Parse(single.marketPrice, System.Globalization.CultureInfo.InvariantCulture), 6);
+        Assert.Equal((last - cost) * 3 * 50, single.profitOrLoss, 6);
+        Assert.NotEqual(0, single.profitOrLoss);
 
         var hybrid = Assert.Single(session.Sdk.FutOptAccounting.QueryHybridPosition(session.FutOpt).data!);
         Assert.Equal((single.symbol, single.origLots, single.tradableLot, single.initialMargin), (hybrid.symbol, hybrid.origLots, hybrid.tradableLot, hybrid.initialMargin));

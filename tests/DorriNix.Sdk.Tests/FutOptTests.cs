@@ -26,10 +26,10 @@ public class FutOptTests
         var session = new Session();
         var futopt = session.Sdk.FutOpt;
 
-        var placed = futopt.PlaceOrder(session.FutOpt, Limit("FXA202612", "18000", 5)).data!;
-        Assert.Equal((5L, 18000.0), (placed.lot, placed.price));
-        var repriced = futopt.ModifyPrice(session.FutOpt, futopt.MakeModifyPriceObj(placed, "17950", null)).data!;
-        Assert.Equal(17950, repriced.afterPrice);
+        var placed = futopt.PlaceOrder(session.FutOpt, Limit("FXA202612", "900", 5)).data!;
+        Assert.Equal((5L, 900.0), (placed.lot, placed.price));
+        var repriced = futopt.ModifyPrice(session.FutOpt, futopt.MakeModifyPriceObj(placed, "890", null)).data!;
+        Assert.Equal(890, repriced.afterPrice);
         var reduced = futopt.ModifyLot(session.FutOpt, futopt.MakeModifyLotObj(repriced, 2)).data!;
         Assert.Equal(2, reduced.afterLot);
         Assert.True(futopt.CancelOrder(session.FutOpt, reduced).isSuccess);
@@ -48,7 +48,7 @@ public class FutOptTests
     {
         var session = new Session();
         var futopt = session.Sdk.FutOpt;
-        var limit = futopt.PlaceOrder(session.FutOpt, Limit("FXA202612", "18000", 1)).data!;
+        var limit = futopt.PlaceOrder(session.FutOpt, Limit("FXA202612", "900", 1)).data!;
         var market = futopt.PlaceOrder(session.FutOpt, Market(BsAction.Sell, "FXB202612", 3)).data!;
         futopt.CancelOrder(session.FutOpt, limit);
 
@@ -67,12 +67,12 @@ public class FutOptTests
     {
         var session = new Session();
         var futopt = session.Sdk.FutOpt;
-        var placed = futopt.BatchPlaceOrder(session.FutOpt, new List<FutOptOrder> { Limit("FXA202612", "18000", 4), Limit("FXC202612", "", 1) }).data;
+        var placed = futopt.BatchPlaceOrder(session.FutOpt, new List<FutOptOrder> { Limit("FXA202612", "900", 4), Limit("FXC202612", "", 1) }).data;
         Assert.Null(placed[0].errorMessage);
         Assert.NotNull(placed[1].errorMessage);
 
-        var repriced = futopt.BatchModifyPrice(session.FutOpt, new List<FutOptModifyPrice> { futopt.MakeModifyPriceObj(placed[0], "17900", null) }).data;
-        Assert.Equal(17900, Assert.Single(repriced).afterPrice);
+        var repriced = futopt.BatchModifyPrice(session.FutOpt, new List<FutOptModifyPrice> { futopt.MakeModifyPriceObj(placed[0], "890", null) }).data;
+        Assert.Equal(890, Assert.Single(repriced).afterPrice);
         var reduced = futopt.BatchModifyLot(session.FutOpt, new List<FutOptModifyLot> { futopt.MakeModifyLotObj(placed[0], 1) }).data;
         Assert.Equal(1, Assert.Single(reduced).afterLot);
         var cancelled = futopt.BatchCancelOrder(session.FutOpt, new List<FutOptOrderResult> { placed[0] }).data;

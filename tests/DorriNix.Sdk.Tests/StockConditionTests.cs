@@ -104,16 +104,16 @@ public class StockConditionTests
         var session = new Session();
         var stock = session.Sdk.Stock;
         stock.PlaceOrder(session.Stock, Market("2317", 2000));
-        stock.PlaceOrder(session.Stock, Limit(BsAction.Buy, "2317", "95", 1000));
-        stock.PlaceOrder(session.Stock, Limit(BsAction.Sell, "0050", "150", 3000));
+        stock.PlaceOrder(session.Stock, Limit(BsAction.Buy, "2317", "50", 1000));
+        stock.PlaceOrder(session.Stock, Limit(BsAction.Sell, "0050", "600", 3000));
         var fill = Assert.Single(stock.FilledHistory(session.Stock, null, null).data!);
 
         var quote = stock.QuerySymbolQuote(session.Stock, "2317").data;
         Assert.Equal((fill.filledPrice, 2000L, 1L), (quote.lastPrice, quote.totalVolume, quote.totalTransaction));
-        Assert.Equal((95.0, 1000L), (quote.bidPrice, quote.bidVolume));
+        Assert.Equal((50.0, 1000L), (quote.bidPrice, quote.bidVolume));
         Assert.Null(quote.askPrice);
         var untraded = stock.QuerySymbolQuote(session.Stock, "0050").data;
-        Assert.Equal((150.0, 3000L), (untraded.askPrice, untraded.askVolume));
+        Assert.Equal((600.0, 3000L), (untraded.askPrice, untraded.askVolume));
         Assert.Null(untraded.lastPrice);
 
         Assert.Equal(new[] { "2317", "0050" }, stock.QuerySymbolSnapshot(session.Stock).data!.Select(q => q.symbol));

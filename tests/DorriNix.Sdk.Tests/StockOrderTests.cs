@@ -41,17 +41,17 @@ public class StockOrderTests
         var session = new Session();
         var stock = session.Sdk.Stock;
 
-        var placed = stock.PlaceOrder(session.Stock, Limit("2330", "580", 3000)).data!;
-        Assert.Equal(3000, placed.quantity);
-        Assert.Equal(580, placed.price);
+        // Below 2330's price, so the buy stays open; function codes as OrderResult documents them.
+        var placed = stock.PlaceOrder(session.Stock, Limit("2330", "300", 3000)).data!;
+        Assert.Equal((0, 3000L, 300.0), (placed.functionType, placed.quantity, placed.price));
 
-        var repriced = stock.ModifyPrice(session.Stock, stock.MakeModifyPriceObj(placed, "575", null)).data!;
-        Assert.Equal(575, repriced.afterPrice);
+        var repriced = stock.ModifyPrice(session.Stock, stock.MakeModifyPriceObj(placed, null, PriceType.LimitDown)).data!;
+        Assert.Equal((1, PriceType.Limit, PriceType.LimitDown, 300.0), (repriced.functionType, repriced.priceType, repriced.afterPriceType, repriced.price));
         var reduced = stock.ModifyQuantity(session.Stock, stock.MakeModifyQuantityObj(repriced, 1000)).data!;
-        Assert.Equal(1000, reduced.afterQty);
+        Assert.Equal((2, 1000), (reduced.functionType, reduced.afterQty));
 
         var cancelled = stock.CancelOrder(session.Stock, reduced);
-        Assert.True(cancelled.isSuccess);
+        Assert.Equal(10, cancelled.data!.functionType);
         var again = stock.CancelOrder(session.Stock, reduced);
         Assert.False(again.isSuccess);
 
@@ -75,11 +75,28 @@ public class StockOrderTests
     }
 
     [Fact]
+    public void LimitOrdersThatReachThePriceFillAtTheirOwnPrice()
+    {
+        var session = new Session();
+        var stock = session.Sdk.Stock;
+        var bought = stock.PlaceOrder(session.Stock, Limit("2330", "400", 1000)).data!;
+        var sell = stock.PlaceOrder(session.Stock, Limit("2330", "410", 1000) with { buySell = BsAction.Sell }).data!;
+        Assert.Equal(0, sell.filledQty);
+
+        stock.ModifyPrice(session.Stock, stock.MakeModifyPriceObj(sell, "395", null));
+        var market = stock.PlaceOrder(session.Stock, Market(BsAction.Buy, "2330", 1000)).data!;
+
+        Assert.Equal(new[] { (bought.orderNo!, 400.0), (sell.orderNo!, 395.0), (market.orderNo!, 395.0) },
+            session.Events.Fills.Select(f => (f.orderNo, f.filledPrice)));
+        Assert.Equal(395.0, stock.QuerySymbolQuote(session.Stock, "2330").data.lastPrice);
+    }
+
+    [Fact]
     public void BatchPlaceAndBatchLists()
     {
         var session = new Session();
         var stock = session.Sdk.Stock;
-        var placed = stock.BatchPlaceOrder(session.Stock, new List<Order> { Limit("2330", "500", 1000), Limit("2454", "900", 2000) }).data;
+        var placed = stock.BatchPlaceOrder(session.Stock, new List<Order> { Limit("2330", "300", 1000), Limit("2454", "200", 2000) }).data;
         Assert.Equal(new[] { "2330", "2454" }, placed.Select(o => o.stockNo));
 
         var batch = Assert.Single(stock.BatchOrderLists(session.Stock).data!);
@@ -95,7 +112,7 @@ public class StockOrderTests
     {
         var session = new Session();
         var stock = session.Sdk.Stock;
-        var limit = stock.PlaceOrder(session.Stock, Limit("2330", "580", 1000)).data!;
+        var limit = stock.PlaceOrder(session.Stock, Limit("2330", "300", 1000)).data!;
         stock.PlaceOrder(session.Stock, Market(BsAction.Sell, "2330", 1000));
         stock.CancelOrder(session.Stock, limit);
 
