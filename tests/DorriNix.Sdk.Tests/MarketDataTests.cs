@@ -87,8 +87,9 @@ public class MarketDataTests
 
             Assert.Equal($"ws://127.0.0.1:18081/{path}/v1.0", ws.Url("stock"));
             Assert.Equal($"ws://127.0.0.1:18081/{path}/v1.1", ws.Url("futopt"));
-            Assert.Equal($"ws://127.0.0.1:18081/{path}/v1.0", ws.Url("futopt", "v1.0"));
-            Assert.Throws<ArgumentException>(() => ws.Url("stock", "v1.1"));
+            Assert.Equal($"ws://127.0.0.1:18081/{path}/v1.0", ws.Url("futopt", new WebsocketVersionOptions { FutOpt = "v1.0" }));
+            Assert.Equal($"ws://127.0.0.1:18081/{path}/v1.1", ws.Url("futopt", new WebsocketVersionOptions { Stock = "v1.0" }));
+            Assert.Throws<ArgumentException>(() => ws.Url("stock", new WebsocketVersionOptions { Stock = "v1.1" }));
         }
     }
 }

@@ -26,12 +26,13 @@ public sealed class BriveroWebsocketClientFactory
     }
 
     /// <summary>
-    /// Versioned URL for a product ("stock" or "futopt"); a null version takes the latest.
+    /// Versioned URL for a product ("stock" or "futopt"), at the version the options name for it;
+    /// no options, or no version for the product, takes the latest.
     /// </summary>
-    public string Url(string product, string? version = null)
+    public string Url(string product, WebsocketVersionOptions? versions = null)
     {
         WebsocketBaseUrl.ValidateBaseUrl(_baseUrl);
-        var resolved = WebsocketVersion.ResolveVersion(product, version);
+        var resolved = WebsocketVersion.ResolveVersion(product, product == "stock" ? versions?.Stock : versions?.FutOpt);
         return WebsocketBaseUrl.WithVersion(_baseUrl, resolved);
     }
 }
