@@ -281,7 +281,7 @@ double cur_price(Session *s, const char *symbol) {
     return p ? p->price : ref_price(symbol);
 }
 
-void set_price(Session *s, const char *symbol, double price) {
+static void set_price(Session *s, const char *symbol, double price) {
     Price *p = price_of(s, symbol);
     if (!p) {
         p = calloc(1, sizeof *p);
@@ -289,6 +289,28 @@ void set_price(Session *s, const char *symbol, double price) {
         vec_push(&s->prices, p);
     }
     p->price = price;
+}
+
+Fill *book_fill(Session *s, Order *o) {
+    Fill *f = calloc(1, sizeof *f);
+    f->kind = o->kind;
+    f->acct = o->acct;
+    f->order = o;
+    next_no(s, "T", f->filled_no);
+    now_date(f->date);
+    now_time(f->time);
+    snprintf(f->symbol, SLEN, "%s", o->symbol);
+    f->buy_sell = o->buy_sell;
+    f->order_type = o->order_type;
+    f->qty = o->cur_qty - o->filled_qty;
+    f->price = o->price;
+    vec_push(&s->fills, f);
+    set_price(s, f->symbol, f->price);
+    o->filled_qty += f->qty;
+    o->filled_money += f->qty * f->price;
+    o->status = ST_FILLED;
+    snprintf(o->last_time, SLEN, "%s", f->time);
+    return f;
 }
 
 int crosses(Session *s, const Order *o) {

@@ -119,28 +119,10 @@ static void add_detail(Order *o) {
     vec_push(&o->details, d);
 }
 
-/* Fills the lots left of the order at its price, which becomes the symbol's price. */
+/* Fills the lots left of the order and reports it. */
 static void fill(Session *s, Order *o) {
-    Fill *f = calloc(1, sizeof *f);
-    f->kind = OBJ_FUTOPT;
-    f->acct = o->acct;
-    f->order = o;
-    next_no(s, "T", f->filled_no);
-    now_date(f->date);
-    now_time(f->time);
-    snprintf(f->symbol, SLEN, "%s", o->symbol);
-    f->buy_sell = o->buy_sell;
-    f->order_type = o->order_type;
-    f->qty = o->cur_qty - o->filled_qty;
-    f->price = o->price;
-    vec_push(&s->fills, f);
-    set_price(s, f->symbol, f->price);
-    o->filled_qty += f->qty;
-    o->filled_money += f->qty * f->price;
-    o->status = ST_FILLED;
-    snprintf(o->last_time, SLEN, "%s", f->time);
     W w = {0};
-    w_fo_filled(&w, f);
+    w_fo_filled(&w, book_fill(s, o));
     emit(s, o->acct, CB_FUTOPT_FILLED, NULL, w_done(&w));
 }
 

@@ -220,7 +220,7 @@ void now_time(char *out);                  /* "HH:MM:SS.mmm" */
 int date_in(const char *date, const char *start, const char *end); /* compares digits; NULL/"" = open */
 double ref_price(const char *symbol);      /* a fixed reference price per symbol, 10.0 .. 1000.0 */
 double cur_price(Session *s, const char *symbol);              /* the last fill's price, else ref_price */
-void set_price(Session *s, const char *symbol, double price);  /* every fill sets it */
+Fill *book_fill(Session *s, Order *o);     /* books what is left of o at its price, which becomes the current one */
 int crosses(Session *s, const Order *o);   /* a buy at or above the current price, a sell at or below */
 const char *getenv_or(const char *name, const char *def);
 
