@@ -5,7 +5,7 @@ namespace DorriNix.Sdk {
 
 
 
-internal class FfiConverterTypeCondition: FfiConverterRustBuffer<Condition> {
+file class FfiConverterTypeCondition: FfiConverterRustBuffer<Condition> {
     public static FfiConverterTypeCondition INSTANCE = new FfiConverterTypeCondition();
 
     /// <summary>
@@ -49,7 +49,7 @@ internal class FfiConverterTypeCondition: FfiConverterRustBuffer<Condition> {
 
 
 
-internal class FfiConverterTypeConditionDayTrade: FfiConverterRustBuffer<ConditionDayTrade> {
+file class FfiConverterTypeConditionDayTrade: FfiConverterRustBuffer<ConditionDayTrade> {
     public static FfiConverterTypeConditionDayTrade INSTANCE = new FfiConverterTypeConditionDayTrade();
 
     /// <summary>

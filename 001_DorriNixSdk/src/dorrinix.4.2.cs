@@ -2,7 +2,7 @@ namespace DorriNix.Sdk;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 
-internal class FfiConverterTypePosition: FfiConverterRustBuffer<Position> {
+file class FfiConverterTypePosition: FfiConverterRustBuffer<Position> {
     /// <summary>
     /// Shared instance. The converter keeps no per-call state.
     /// </summary>
@@ -101,7 +101,7 @@ internal class FfiConverterTypePosition: FfiConverterRustBuffer<Position> {
 /// <summary>
 /// Profit and loss are kept as two separate int fields rather than one signed amount.
 /// </summary>
-public record Realized (
+file record Realized (
     string date, 
     string branchNo, 
     string account, 
@@ -121,7 +121,7 @@ public record Realized (
 /// <summary>
 /// Wraps a list of Realized entries with a success flag and a message.
 /// </summary>
-public record RealizedResponse (
+file record RealizedResponse (
     bool isSuccess, 
     List<Realized> data, 
     string message
@@ -135,7 +135,7 @@ public record RealizedResponse (
 /// realizedProfitAndLoss is a single long, unlike the separate int profit and loss fields in
 /// Realized.
 /// </summary>
-public record RealizedSummary (
+file record RealizedSummary (
     string startDate, 
     string endDate, 
     string branchNo, 
