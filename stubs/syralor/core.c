@@ -1,4 +1,4 @@
-/* Stand-in for the broker's native core: handles, the lock, callbacks, sessions and the core object. */
+/* Stand-in for the broker's native core: handles, the lock, callbacks, sessions, the order book and the core object. */
 #include "stub.h"
 #include <pthread.h>
 #include <sys/time.h>
@@ -316,6 +316,125 @@ Fill *book_fill(Session *s, Order *o) {
 int crosses(Session *s, const Order *o) {
     double now = cur_price(s, o->symbol);
     return o->buy_sell == BS_BUY ? o->price >= now : o->price <= now;
+}
+
+/* ---- the order book: stock and futopt orders alike, told apart by kind ---- */
+static int is_stock(const Order *o) { return o->kind == OBJ_STOCK; }
+
+double first_price(const Order *o) {
+    return o->details.n ? ((Detail *)o->details.v[0])->after_price : o->price;
+}
+
+static RustBuffer order_buf(const Order *o) {
+    W w = {0};
+    (is_stock(o) ? w_order_result : w_fo_result)(&w, o, NULL, 0);
+    return w_done(&w);
+}
+
+static void add_detail(Order *o) {
+    Detail *d = calloc(1, sizeof *d);
+    d->fn = o->fn;
+    d->status = o->status;
+    snprintf(d->time, SLEN, "%s", o->last_time);
+    d->before_qty = o->before_qty;
+    d->after_qty = o->cur_qty;
+    d->before_price = o->before_price;
+    d->after_price = o->price;
+    d->filled_money = o->filled_money;
+    vec_push(&o->details, d);
+}
+
+/* Fills what is left of the order and reports it. */
+static void fill(Session *s, Order *o) {
+    W w = {0};
+    (is_stock(o) ? w_filled : w_fo_filled)(&w, book_fill(s, o));
+    emit(s, o->acct, is_stock(o) ? CB_FILLED : CB_FUTOPT_FILLED, NULL, w_done(&w));
+}
+
+Order *book_order(Session *s, Account *a, Order *in, int kind, const char *batch, const char *err) {
+    in->acct = a;
+    in->placed_price_type = in->price_type;
+    if (err) {
+        in->status = ST_REJECTED;
+        now_date(in->date);
+        now_time(in->last_time);
+        return NULL;
+    }
+    Order *o = malloc(sizeof *o);
+    *o = *in;
+    o->kind = kind;
+    next_no(s, is_stock(o) ? "S" : "F", o->order_no);
+    next_no(s, "", o->seq_no);
+    now_date(o->date);
+    now_time(o->last_time);
+    snprintf(o->batch, SLEN, "%s", batch ? batch : "");
+    o->cur_qty = o->before_qty = o->qty;
+    o->before_price = o->price;
+    o->status = ST_OPEN;
+    o->fn = FN_NEW;
+    add_detail(o);
+    vec_push(&s->orders, o);
+    emit(s, a, is_stock(o) ? CB_ORDER : CB_FUTOPT_ORDER, NULL, order_buf(o));
+    if (crosses(s, o)) fill(s, o);
+    return o;
+}
+
+static const char *check_open(Order *o) {
+    if (!o) return "order not found";
+    return o->status == ST_OPEN ? NULL : "order is no longer open";
+}
+
+static void changed(Session *s, Order *o, int fn) {
+    o->fn = fn;
+    now_time(o->last_time);
+    add_detail(o);
+    emit(s, o->acct, is_stock(o) ? CB_ORDER_CHANGED : CB_FUTOPT_ORDER_CHANGED, NULL, order_buf(o));
+}
+
+static const char *cancel(Session *s, Order *o) {
+    const char *err = check_open(o);
+    if (err) return err;
+    o->before_qty = o->cur_qty;
+    o->before_price = o->price;
+    o->cur_qty = o->filled_qty;
+    o->status = ST_CANCELLED;
+    changed(s, o, FN_CANCEL);
+    return NULL;
+}
+
+static const char *modify_price(Session *s, Order *o, const char *new_price, int new_type) {
+    const char *err = check_open(o);
+    if (err) return err;
+    int type = new_type ? new_type : is_stock(o) ? PT_LIMIT : FPT_LIMIT;
+    if (!new_type && !new_price) return "a new price or price type is needed";
+    double p = (is_stock(o) ? stock_price_for : fo_price_for)(s, o->symbol, type, new_price);
+    if (p < 0) return "limit order needs a positive price";
+    o->before_qty = o->cur_qty;
+    o->before_price = o->price;
+    o->price = p;
+    o->price_type = type;
+    changed(s, o, FN_MODIFY_PRICE);
+    if (crosses(s, o)) fill(s, o);
+    return NULL;
+}
+
+static const char *modify_qty(Session *s, Order *o, int64_t qty) {
+    const char *err = check_open(o);
+    if (err) return err;
+    if (qty <= o->filled_qty || qty >= o->cur_qty)
+        return is_stock(o) ? "the new quantity must be below the current one and above zero"
+                           : "the new lot must be below the current one and above zero";
+    o->before_qty = o->cur_qty;
+    o->before_price = o->price;
+    o->cur_qty = qty;
+    changed(s, o, FN_MODIFY_QTY);
+    return NULL;
+}
+
+const char *change(Session *s, Order *o, int op, const Ref *k) {
+    return op == B_CANCEL ? cancel(s, o)
+         : op == B_PRICE ? modify_price(s, o, k->has_new_price ? k->new_price : NULL, k->new_price_type)
+         : modify_qty(s, o, k->new_qty);
 }
 
 const char *getenv_or(const char *name, const char *def) {

@@ -8,11 +8,7 @@
 #define MARGIN_PART 10.0                    /* the margin is a tenth of the contract value */
 
 /* ---- records ---- */
-static double first_price(const Order *o) {
-    return o->details.n ? ((Detail *)o->details.v[0])->after_price : o->price;
-}
-
-static void w_fo_result(W *w, const Order *o, const char *error_message, int with_details) {
+void w_fo_result(W *w, const Order *o, const char *error_message, int with_details) {
     int option = o->market_type == FMT_OPTION || o->market_type == FMT_OPTION_NIGHT;
     w_oi32(w, 1, o->fn);
     w_str(w, o->date);
@@ -73,7 +69,7 @@ static void w_fo_result(W *w, const Order *o, const char *error_message, int wit
     }
 }
 
-static void w_fo_filled(W *w, const Fill *f) {
+void w_fo_filled(W *w, const Fill *f) {
     const Order *o = f->order;
     w_str(w, f->date);
     w_str(w, f->acct->branch);
@@ -99,37 +95,11 @@ static void w_fo_filled(W *w, const Fill *f) {
     w_ostr(w, o->has_user_def ? o->user_def : NULL);
 }
 
-static RustBuffer order_buf(const Order *o) {
-    W w = {0};
-    w_fo_result(&w, o, NULL, 0);
-    return w_done(&w);
-}
-
-/* ---- the order book ---- */
-static void add_detail(Order *o) {
-    Detail *d = calloc(1, sizeof *d);
-    d->fn = o->fn;
-    d->status = o->status;
-    snprintf(d->time, SLEN, "%s", o->last_time);
-    d->before_qty = o->before_qty;
-    d->after_qty = o->cur_qty;
-    d->before_price = o->before_price;
-    d->after_price = o->price;
-    d->filled_money = o->filled_money;
-    vec_push(&o->details, d);
-}
-
-/* Fills the lots left of the order and reports it. */
-static void fill(Session *s, Order *o) {
-    W w = {0};
-    w_fo_filled(&w, book_fill(s, o));
-    emit(s, o->acct, CB_FUTOPT_FILLED, NULL, w_done(&w));
-}
-
+/* ---- orders ---- */
 static int market_priced(int type) { return type == FPT_MARKET || type == FPT_RANGE_MARKET; }
 
 /* The price per point an order of this type carries, or < 0 when a limit price is missing or bad. */
-static double price_for(Session *s, const char *symbol, int type, const char *text) {
+double fo_price_for(Session *s, const char *symbol, int type, const char *text) {
     if (market_priced(type)) return cur_price(s, symbol);
     if (type != FPT_LIMIT) return ref_price(symbol);
     char *end;
@@ -152,7 +122,7 @@ static void r_fo_order(R *r, Order *o, Session *s) {
     o->tif = r_i32(r);
     o->order_type = r_i32(r);
     o->has_user_def = r_ostrn(r, o->user_def, SLEN);
-    o->price = price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
+    o->price = fo_price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
     o->has_price = o->price >= 0;
 }
 
@@ -163,97 +133,7 @@ static const char *check_order(const Order *o) {
          : o->price < 0 ? "limit order needs a positive price" : NULL;
 }
 
-/* Books a new order; returns NULL with *err set when it is refused. */
-static Order *place(Session *s, Account *a, Order *in, const char *batch, const char **err) {
-    in->acct = a;
-    in->placed_price_type = in->price_type;
-    *err = check_order(in);
-    if (*err) {
-        in->status = ST_REJECTED;
-        now_date(in->date);
-        now_time(in->last_time);
-        return NULL;
-    }
-    Order *o = malloc(sizeof *o);
-    *o = *in;
-    o->kind = OBJ_FUTOPT;
-    next_no(s, "F", o->order_no);
-    next_no(s, "", o->seq_no);
-    now_date(o->date);
-    now_time(o->last_time);
-    snprintf(o->batch, SLEN, "%s", batch ? batch : "");
-    o->cur_qty = o->before_qty = o->qty;
-    o->before_price = o->price;
-    o->status = ST_OPEN;
-    o->fn = FN_NEW;
-    add_detail(o);
-    vec_push(&s->orders, o);
-    emit(s, a, CB_FUTOPT_ORDER, NULL, order_buf(o));
-    if (crosses(s, o)) fill(s, o);
-    return o;
-}
-
-static const char *check_open(Order *o) {
-    if (!o) return "order not found";
-    return o->status == ST_OPEN ? NULL : "order is no longer open";
-}
-
-static void changed(Session *s, Order *o, int fn) {
-    o->fn = fn;
-    now_time(o->last_time);
-    add_detail(o);
-    emit(s, o->acct, CB_FUTOPT_ORDER_CHANGED, NULL, order_buf(o));
-}
-
-static const char *cancel(Session *s, Order *o) {
-    const char *err = check_open(o);
-    if (err) return err;
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->cur_qty = o->filled_qty;
-    o->status = ST_CANCELLED;
-    changed(s, o, FN_CANCEL);
-    return NULL;
-}
-
-static const char *modify_price(Session *s, Order *o, const char *new_price, int new_type) {
-    const char *err = check_open(o);
-    if (err) return err;
-    int type = new_type ? new_type : FPT_LIMIT;
-    if (!new_type && !new_price) return "a new price or price type is needed";
-    double p = price_for(s, o->symbol, type, new_price);
-    if (p < 0) return "limit order needs a positive price";
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->price = p;
-    o->price_type = type;
-    changed(s, o, FN_MODIFY_PRICE);
-    if (crosses(s, o)) fill(s, o);
-    return NULL;
-}
-
-static const char *modify_lot(Session *s, Order *o, int64_t lot) {
-    const char *err = check_open(o);
-    if (err) return err;
-    if (lot <= o->filled_qty || lot >= o->cur_qty) return "the new lot must be below the current one and above zero";
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->cur_qty = lot;
-    changed(s, o, FN_MODIFY_QTY);
-    return NULL;
-}
-
 /* ---- argument records that name an order ---- */
-typedef struct {
-    char date[SLEN], seq_no[SLEN], order_no[SLEN], market[SLEN], symbol[SLEN], asty[SLEN], new_price[SLEN];
-    int market_type, price_type, has_new_price, new_price_type;
-    int64_t new_qty;
-} Ref;
-
-static void sk(R *r, int n) { if (r_opt(r)) while (n--) r_u8(r); }
-static void sk_str(R *r) { free(r_str(r)); }
-static void sk_ostr(R *r) { free(r_ostr(r)); }
-
 /* A FutOptOrderResult: keeps what names the order and what the modify objects copy. */
 static void r_fo_result(R *r, Ref *k) {
     memset(k, 0, sizeof *k);
@@ -371,18 +251,9 @@ RustBuffer FO_FN(place_order)(void *ptr, RustBuffer account, RustBuffer order, R
     rb_free(order);
     if (!a) return stub_leave(ptr, rb_new(0));
     if (!ok) return bad_arg(ptr, st);
-    const char *err;
-    Order *o = place(s, a, &in, NULL, &err);
+    const char *err = check_order(&in);
+    Order *o = book_order(s, a, &in, OBJ_FUTOPT, NULL, err);
     return stub_leave(ptr, one_order(o, err));
-}
-
-/* One change of one order: cancel, a new price or a new lot, as the reader gives it. */
-enum { B_PLACE, B_CANCEL, B_PRICE, B_LOT };
-
-static const char *change(Session *s, Order *o, int op, const Ref *k) {
-    return op == B_CANCEL ? cancel(s, o)
-         : op == B_PRICE ? modify_price(s, o, k->has_new_price ? k->new_price : NULL, k->new_price_type)
-         : modify_lot(s, o, k->new_qty);
 }
 
 static void r_ref(R *r, int op, Ref *k) {
@@ -391,6 +262,7 @@ static void r_ref(R *r, int op, Ref *k) {
     else r_modify_lot(r, k);
 }
 
+/* One change of one order: cancel, a new price or a new lot, as the reader gives it. */
 static RustBuffer one_change(void *ptr, RustBuffer account, RustBuffer arg, RustBuffer unblock, int op, RustCallStatus *st) {
     Session *s = stub_enter(ptr);
     rb_free(unblock);
@@ -415,7 +287,7 @@ RustBuffer FO_FN(modify_price)(void *ptr, RustBuffer account, RustBuffer modify_
 }
 
 RustBuffer FO_FN(modify_lot)(void *ptr, RustBuffer account, RustBuffer modify_obj, RustBuffer unblock, RustCallStatus *st) {
-    return one_change(ptr, account, modify_obj, unblock, B_LOT, st);
+    return one_change(ptr, account, modify_obj, unblock, B_QTY, st);
 }
 
 /* Batches: one Batch per request, results in request order, refusals carry errorMessage. */
@@ -447,7 +319,7 @@ static RustBuffer batch(void *ptr, RustBuffer account, RustBuffer items, int op,
             Order in;
             r_fo_order(&r, &in, s);
             if (r.bad) break;
-            o = place(s, a, &in, b->seq_no, &err);
+            o = book_order(s, a, &in, OBJ_FUTOPT, b->seq_no, err = check_order(&in));
             if (!o) {
                 w_fo_result(&w, &in, err, 0);
                 continue;
@@ -487,7 +359,7 @@ RustBuffer FO_FN(batch_modify_price)(void *ptr, RustBuffer account, RustBuffer o
 }
 
 RustBuffer FO_FN(batch_modify_lot)(void *ptr, RustBuffer account, RustBuffer orders, RustCallStatus *st) {
-    return batch(ptr, account, orders, B_LOT, st);
+    return batch(ptr, account, orders, B_QTY, st);
 }
 
 RustBuffer FO_FN(make_modify_price_obj)(void *ptr, RustBuffer order, RustBuffer price, RustBuffer price_type, RustCallStatus *st) {

@@ -5,10 +5,6 @@
 #define STOCK_FN(m) uniffi_syralor_fn_method_stockfunctions_##m
 
 /* ---- records ---- */
-static double first_price(const Order *o) {
-    return o->details.n ? ((Detail *)o->details.v[0])->after_price : o->price;
-}
-
 void w_order_result(W *w, const Order *o, const char *error_message, int with_details) {
     int odd = o->market_type == MT_ODD_LOT || o->market_type == MT_INTRADAY_ODD_LOT;
     w_oi32(w, 1, o->fn);
@@ -78,35 +74,9 @@ void w_filled(W *w, const Fill *f) {
     w_ostr(w, o->has_user_def ? o->user_def : NULL);
 }
 
-static RustBuffer order_buf(const Order *o) {
-    W w = {0};
-    w_order_result(&w, o, NULL, 0);
-    return w_done(&w);
-}
-
-/* ---- the order book ---- */
-static void add_detail(Order *o) {
-    Detail *d = calloc(1, sizeof *d);
-    d->fn = o->fn;
-    d->status = o->status;
-    snprintf(d->time, SLEN, "%s", o->last_time);
-    d->before_qty = o->before_qty;
-    d->after_qty = o->cur_qty;
-    d->before_price = o->before_price;
-    d->after_price = o->price;
-    d->filled_money = o->filled_money;
-    vec_push(&o->details, d);
-}
-
-/* Fills what is left of the order and reports it. */
-static void fill(Session *s, Order *o) {
-    W w = {0};
-    w_filled(&w, book_fill(s, o));
-    emit(s, o->acct, CB_FILLED, NULL, w_done(&w));
-}
-
+/* ---- orders ---- */
 /* The price an order of this type carries, or < 0 when a limit price is missing or bad. */
-static double price_for(Session *s, const char *symbol, int type, const char *text) {
+double stock_price_for(Session *s, const char *symbol, int type, const char *text) {
     double ref = ref_price(symbol);
     switch (type) {
     case PT_MARKET: return cur_price(s, symbol);
@@ -136,103 +106,17 @@ static int r_order(R *r, Order *o, Session *s) {
     o->has_user_def = r_ostrn(r, o->user_def, SLEN);
     if (r->bad) return 0;
     o->has_price = 1;
-    o->price = price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
+    o->price = stock_price_for(s, o->symbol, o->price_type, has_price ? price : NULL);
     return 1;
 }
 
-/* Books a new order; returns NULL with *err set when it is refused. */
-static Order *place(Session *s, Account *a, Order *in, const char *batch, const char **err) {
-    in->acct = a;
-    in->placed_price_type = in->price_type;
-    *err = !in->symbol[0] ? "symbol is empty"
-         : in->qty <= 0 ? "quantity must be positive"
-         : in->price < 0 ? "limit order needs a positive price" : NULL;
-    if (*err) {
-        in->status = ST_REJECTED;
-        now_date(in->date);
-        now_time(in->last_time);
-        return NULL;
-    }
-    Order *o = malloc(sizeof *o);
-    *o = *in;
-    o->kind = OBJ_STOCK;
-    next_no(s, "S", o->order_no);
-    next_no(s, "", o->seq_no);
-    now_date(o->date);
-    now_time(o->last_time);
-    snprintf(o->batch, SLEN, "%s", batch ? batch : "");
-    o->cur_qty = o->before_qty = o->qty;
-    o->before_price = o->price;
-    o->status = ST_OPEN;
-    o->fn = FN_NEW;
-    add_detail(o);
-    vec_push(&s->orders, o);
-    emit(s, a, CB_ORDER, NULL, order_buf(o));
-    if (crosses(s, o)) fill(s, o);
-    return o;
-}
-
-static const char *check_open(Order *o) {
-    if (!o) return "order not found";
-    return o->status == ST_OPEN ? NULL : "order is no longer open";
-}
-
-static void changed(Session *s, Order *o, int fn) {
-    o->fn = fn;
-    now_time(o->last_time);
-    add_detail(o);
-    emit(s, o->acct, CB_ORDER_CHANGED, NULL, order_buf(o));
-}
-
-static const char *cancel(Session *s, Order *o) {
-    const char *err = check_open(o);
-    if (err) return err;
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->cur_qty = o->filled_qty;
-    o->status = ST_CANCELLED;
-    changed(s, o, FN_CANCEL);
-    return NULL;
-}
-
-static const char *modify_price(Session *s, Order *o, const char *new_price, int new_type) {
-    const char *err = check_open(o);
-    if (err) return err;
-    int type = new_type ? new_type : PT_LIMIT;
-    if (!new_type && !new_price) return "a new price or price type is needed";
-    double p = price_for(s, o->symbol, type, new_price);
-    if (p < 0) return "limit order needs a positive price";
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->price = p;
-    o->price_type = type;
-    changed(s, o, FN_MODIFY_PRICE);
-    if (crosses(s, o)) fill(s, o);
-    return NULL;
-}
-
-static const char *modify_qty(Session *s, Order *o, int64_t qty) {
-    const char *err = check_open(o);
-    if (err) return err;
-    if (qty <= o->filled_qty || qty >= o->cur_qty) return "the new quantity must be below the current one and above zero";
-    o->before_qty = o->cur_qty;
-    o->before_price = o->price;
-    o->cur_qty = qty;
-    changed(s, o, FN_MODIFY_QTY);
-    return NULL;
+static const char *check_order(const Order *o) {
+    return !o->symbol[0] ? "symbol is empty"
+         : o->qty <= 0 ? "quantity must be positive"
+         : o->price < 0 ? "limit order needs a positive price" : NULL;
 }
 
 /* ---- argument records that name an order ---- */
-typedef struct {
-    char date[SLEN], seq_no[SLEN], order_no[SLEN], market[SLEN], symbol[SLEN], asty[SLEN], new_price[SLEN];
-    int market_type, price_type, has_new_price, new_price_type;
-    int64_t new_qty;
-} Ref;
-
-static void sk(R *r, int n) { if (r_opt(r)) while (n--) r_u8(r); }
-static void sk_str(R *r) { free(r_str(r)); }
-static void sk_ostr(R *r) { free(r_ostr(r)); }
-
 /* An OrderResult: keeps what names the order and what the modify objects copy. */
 static void r_order_result(R *r, Ref *k) {
     memset(k, 0, sizeof *k);
@@ -344,59 +228,46 @@ RustBuffer STOCK_FN(place_order)(void *ptr, RustBuffer account, RustBuffer order
     rb_free(order);
     if (!a) return stub_leave(ptr, RB_NONE);
     if (!ok) return bad_arg(ptr, st);
-    const char *err;
-    Order *o = place(s, a, &in, NULL, &err);
+    const char *err = check_order(&in);
+    Order *o = book_order(s, a, &in, OBJ_STOCK, NULL, err);
     return stub_leave(ptr, one_order(o, err));
 }
 
-RustBuffer STOCK_FN(cancel_order)(void *ptr, RustBuffer account, RustBuffer order_res, RustBuffer unblock, RustCallStatus *st) {
+static void r_ref(R *r, int op, Ref *k) {
+    if (op == B_CANCEL) r_order_result(r, k);
+    else if (op == B_PRICE) r_modify_price(r, k);
+    else r_modify_qty(r, k);
+}
+
+/* One change of one order: cancel, a new price or a new quantity, as the reader gives it. */
+static RustBuffer one_change(void *ptr, RustBuffer account, RustBuffer arg, RustBuffer unblock, int op, RustCallStatus *st) {
     Session *s = stub_enter(ptr);
     rb_free(unblock);
     Account *a = need_account(s, account, ACCT_STOCK, st);
     Ref k;
-    R r = r_open(order_res);
-    r_order_result(&r, &k);
+    R r = r_open(arg);
+    r_ref(&r, op, &k);
     int ok = r_done(&r);
-    rb_free(order_res);
+    rb_free(arg);
     if (!a) return stub_leave(ptr, RB_NONE);
     if (!ok) return bad_arg(ptr, st);
     Order *o = order_find(s, a, k.order_no);
-    return stub_leave(ptr, one_order(o, cancel(s, o)));
+    return stub_leave(ptr, one_order(o, change(s, o, op, &k)));
+}
+
+RustBuffer STOCK_FN(cancel_order)(void *ptr, RustBuffer account, RustBuffer order_res, RustBuffer unblock, RustCallStatus *st) {
+    return one_change(ptr, account, order_res, unblock, B_CANCEL, st);
 }
 
 RustBuffer STOCK_FN(modify_price)(void *ptr, RustBuffer account, RustBuffer modify_obj, RustBuffer unblock, RustCallStatus *st) {
-    Session *s = stub_enter(ptr);
-    rb_free(unblock);
-    Account *a = need_account(s, account, ACCT_STOCK, st);
-    Ref k;
-    R r = r_open(modify_obj);
-    r_modify_price(&r, &k);
-    int ok = r_done(&r);
-    rb_free(modify_obj);
-    if (!a) return stub_leave(ptr, RB_NONE);
-    if (!ok) return bad_arg(ptr, st);
-    Order *o = order_find(s, a, k.order_no);
-    return stub_leave(ptr, one_order(o, modify_price(s, o, k.has_new_price ? k.new_price : NULL, k.new_price_type)));
+    return one_change(ptr, account, modify_obj, unblock, B_PRICE, st);
 }
 
 RustBuffer STOCK_FN(modify_quantity)(void *ptr, RustBuffer account, RustBuffer modify_obj, RustBuffer unblock, RustCallStatus *st) {
-    Session *s = stub_enter(ptr);
-    rb_free(unblock);
-    Account *a = need_account(s, account, ACCT_STOCK, st);
-    Ref k;
-    R r = r_open(modify_obj);
-    r_modify_qty(&r, &k);
-    int ok = r_done(&r);
-    rb_free(modify_obj);
-    if (!a) return stub_leave(ptr, RB_NONE);
-    if (!ok) return bad_arg(ptr, st);
-    Order *o = order_find(s, a, k.order_no);
-    return stub_leave(ptr, one_order(o, modify_qty(s, o, k.new_qty)));
+    return one_change(ptr, account, modify_obj, unblock, B_QTY, st);
 }
 
 /* Batches: one Batch per request, results in request order, refusals carry errorMessage. */
-enum { B_PLACE, B_CANCEL, B_PRICE, B_QTY };
-
 static RustBuffer batch(void *ptr, RustBuffer account, RustBuffer items, int op, RustCallStatus *st) {
     static const int fns[4] = { FN_NEW, FN_CANCEL, FN_MODIFY_PRICE, FN_MODIFY_QTY };
     Session *s = stub_enter(ptr);
@@ -424,20 +295,16 @@ static RustBuffer batch(void *ptr, RustBuffer account, RustBuffer items, int op,
         if (op == B_PLACE) {
             Order in;
             if (!r_order(&r, &in, s)) break;
-            o = place(s, a, &in, b->seq_no, &err);
+            o = book_order(s, a, &in, OBJ_STOCK, b->seq_no, err = check_order(&in));
             if (!o) {
                 w_order_result(&w, &in, err, 0);
                 continue;
             }
         } else {
-            if (op == B_CANCEL) r_order_result(&r, &k);
-            else if (op == B_PRICE) r_modify_price(&r, &k);
-            else r_modify_qty(&r, &k);
+            r_ref(&r, op, &k);
             if (r.bad) break;
             o = order_find(s, a, k.order_no);
-            err = op == B_CANCEL ? cancel(s, o)
-                : op == B_PRICE ? modify_price(s, o, k.has_new_price ? k.new_price : NULL, k.new_price_type)
-                : modify_qty(s, o, k.new_qty);
+            err = change(s, o, op, &k);
             if (err) {
                 w_refused(&w, s, a, &k, err);
                 continue;

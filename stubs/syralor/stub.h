@@ -117,6 +117,9 @@ int r_oenum(R *r);                          /* Option<enum>: 0 when absent */
 int r_oi64(R *r, int64_t *out);             /* returns 1 when present */
 int r_obool(R *r, int *out);                /* returns 1 when present */
 int r_done(R *r);                           /* 1 when the whole buffer was read cleanly */
+void sk(R *r, int n);                       /* skips an optional value of n bytes */
+void sk_str(R *r);                          /* skips a string */
+void sk_ostr(R *r);                         /* skips an optional string */
 
 /* ---- errors ---- */
 void set_err(RustCallStatus *st, int tag, const char *fmt, ...);   /* code 1, SyralorException */
@@ -235,9 +238,30 @@ RustBuffer resp_fail(const char *msg);      /* isSuccess = false, no data, messa
 void emit(Session *s, Account *a, int method, const char *err, RustBuffer data);
 void emit_event(Session *s, const char *code, const char *data);
 
-/* Stock records (stock.c). */
+/* Stock records and prices (stock.c); futopt ones (futopt.c). A price is < 0 when a limit price
+ * is missing or bad. */
 void w_order_result(W *w, const Order *o, const char *error_message, int with_details);
 void w_filled(W *w, const Fill *f);
+double stock_price_for(Session *s, const char *symbol, int type, const char *text);
+void w_fo_result(W *w, const Order *o, const char *error_message, int with_details);
+void w_fo_filled(W *w, const Fill *f);
+double fo_price_for(Session *s, const char *symbol, int type, const char *text);
+
+/* The order book (core.c), stock and futopt alike. */
+double first_price(const Order *o);         /* the price the order was placed at */
+/* Books a new order of kind OBJ_STOCK or OBJ_FUTOPT, unless err (from the caller's checks) is set:
+ * then it marks in as rejected and returns NULL. A crossing order fills at once. */
+Order *book_order(Session *s, Account *a, Order *in, int kind, const char *batch, const char *err);
+
+/* What an argument record names of an order, and what the modify objects copy. */
+typedef struct {
+    char date[SLEN], seq_no[SLEN], order_no[SLEN], market[SLEN], symbol[SLEN], asty[SLEN], new_price[SLEN];
+    int market_type, price_type, has_new_price, new_price_type;
+    int64_t new_qty;
+} Ref;
+/* One change of one order; returns the refusal, or NULL. */
+enum { B_PLACE, B_CANCEL, B_PRICE, B_QTY };
+const char *change(Session *s, Order *o, int op, const Ref *k);
 
 #pragma GCC visibility pop
 

@@ -194,6 +194,9 @@ int r_obool(R *r, int *out) {
 }
 
 int r_done(R *r) { return !r->bad && r->pos == r->len; }
+void sk(R *r, int n) { if (r_opt(r)) while (n--) r_u8(r); }
+void sk_str(R *r) { free(r_str(r)); }
+void sk_ostr(R *r) { free(r_ostr(r)); }
 
 /* ---- errors ---- */
 void set_err(RustCallStatus *st, int tag, const char *fmt, ...) {
