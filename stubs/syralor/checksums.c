@@ -1,5 +1,5 @@
 /* Stand-in for the broker's native core: the API checksums the bindings check at load time.
- * The values are the constants that 001_DorriNixSdk/src/_UniFFILib.cs checks. */
+ * The values are the constants that DorriNix.Sdk/src/_UniFFILib.cs checks. */
 #include "stub.h"
 
 uint16_t uniffi_syralor_checksum_method_accounting_bank_remain(void) { return 65068; }

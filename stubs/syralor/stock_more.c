@@ -11,7 +11,7 @@ static RustBuffer leave(void *ptr, RustBuffer ret) {
     return stub_leave(ptr, ret.data ? ret : rb_new(0));
 }
 
-/* Enum wire values (ordinal + 1, Enums.cs / client.cs). */
+/* Enum wire values (ordinal + 1, Enums.cs / TransferResponsesAndMarketEnums.cs). */
 enum { CS_WAITING = 1, CS_TRIGGERED, CS_FILLED, CS_CANCELLED, CS_EXPIRED, CS_FAILED };
 enum { CPT_LIMIT = 1 };
 enum { STK_STOCK = 1, STK_ETF, STK_WARRANT, STK_BOND };

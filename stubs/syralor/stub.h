@@ -1,6 +1,6 @@
 /*
  * A stand-in for the broker's native core, for running and testing the SDK here.
- * It speaks the same C ABI as the bindings in 001_DorriNixSdk/src/_UniFFILib.cs and computes
+ * It speaks the same C ABI as the bindings in DorriNix.Sdk/src/_UniFFILib.cs and computes
  * every answer from its arguments and its in-memory state. Nothing leaves the machine.
  *
  * This header holds what every file of the stand-in shares: the ABI structs, a writer and a
