@@ -57,7 +57,7 @@ class FfiConverterTypeSyralorError: FfiConverterRustBuffer<SyralorException>, Ca
             default:
                 // A tag outside 1 to 22 means the two sides disagree on the error list. It is
                 // raised as InternalException, not as a SyralorException.
-                throw new InternalException(String.Format("invalid error value '{0}' in FfiConverterTypeSyralorException.Read()", value));
+                throw new InternalException(String.Format("invalid error value '{0}' in FfiConverterTypeSyralorError.Read()", value));
         }
     }
 
@@ -144,7 +144,7 @@ class FfiConverterTypeSyralorError: FfiConverterRustBuffer<SyralorException>, Ca
             default:
                 // Any SyralorException subclass not listed here cannot be written and fails as
                 // InternalException.
-                throw new InternalException(String.Format("invalid error value '{0}' in FfiConverterTypeSyralorException.Write()", value));
+                throw new InternalException(String.Format("invalid error value '{0}' in FfiConverterTypeSyralorError.Write()", value));
         }
     }
 

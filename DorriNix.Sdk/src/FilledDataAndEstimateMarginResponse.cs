@@ -135,7 +135,7 @@ internal class FfiConverterTypeFilledData: FfiConverterRustBuffer<FilledData> {
         FfiConverterTypeBSAction.INSTANCE.Write(value.buySell, stream);
         FfiConverterString.INSTANCE.Write(value.filledNo, stream);
         FfiConverterDouble.INSTANCE.Write(value.filledAvgPrice, stream);
-        // filledQty is a 32-bit integer, unlike the two prices that follow, which are doubles.
+        // filledQty is a 32-bit integer, unlike the prices on either side of it, which are doubles.
         FfiConverterInt32.INSTANCE.Write(value.filledQty, stream);
         FfiConverterDouble.INSTANCE.Write(value.filledPrice, stream);
         FfiConverterTypeOrderType.INSTANCE.Write(value.orderType, stream);

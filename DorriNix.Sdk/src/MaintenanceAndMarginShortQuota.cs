@@ -152,7 +152,7 @@ namespace DorriNix.Sdk {
         }
     }    
     /// <summary>
-    /// Margin-account maintenance summary. The four non-nullable amounts and the ratio are always
+    /// Margin-account maintenance summary. The three non-nullable amounts and the ratio are always
     /// present, while shortsellMargin and collateral may be null.
     /// </summary>
     public record MaintenanceSummary : System.IEquatable<MaintenanceSummary>

@@ -201,7 +201,7 @@ namespace DorriNix.Sdk {
             if (value == null) {
                 return 1;
             } else {
-                return 1 + FfiConverterString.INSTANCE.AllocationSize((string)value);
+                return 1 + FfiConverterString.INSTANCE.AllocationSize(value);
             }
         }
 
@@ -213,7 +213,7 @@ namespace DorriNix.Sdk {
                 stream.WriteByte(0);
             } else {
                 stream.WriteByte(1);
-                FfiConverterString.INSTANCE.Write((string)value, stream);
+                FfiConverterString.INSTANCE.Write(value, stream);
             }
         }
     }

@@ -645,8 +645,8 @@ class SDKCallback: Callback {
     /// <summary>
     /// Generic event carrying string data, forwarded as is.
     /// </summary>
-    public void OnEvent(string err, string data) {
-        _sdk.OnEvent(err, data);
+    public void OnEvent(string code, string data) {
+        _sdk.OnEvent(code, data);
     }
 
     /// <summary>

@@ -25,7 +25,7 @@ namespace NeoSyralorGuiSample
         public void OnEvent(string code, string data)
         {
             if (data != null)
-                Console.WriteLine(data.ToString());
+                Console.WriteLine(data);
         }
 
         /// <summary>
