@@ -43,8 +43,7 @@ public sealed class MarketDataServer : IDisposable
 
     private static void Handle(HttpListenerContext context)
     {
-        var request = context.Request;
-        var (status, body) = Answer(request);
+        var (status, body) = Answer(context.Request);
         var bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(body));
         context.Response.StatusCode = status;
         context.Response.ContentType = "application/json";

@@ -347,10 +347,10 @@ RustBuffer ACC_FN(query_settlement)(void *ptr, RustBuffer account, RustBuffer ra
                 *(f->buy_sell == BS_BUY ? &buy : &sell) += f->qty * f->price;
         }
         day_shift(date, 2, 1, settle);
-        int64_t b = llround(buy), v = llround(sell);
+        int64_t bought = llround(buy), sold = llround(sell);
         w_str(&w, date);
         w_ostr(&w, settle);
-        int64_t vals[12] = { b, 0, b, 0, v, 0, v, 0, b + v, 0, 0, v - b };
+        int64_t vals[12] = { bought, 0, bought, 0, sold, 0, sold, 0, bought + sold, 0, 0, sold - bought };
         for (int k = 0; k < 12; k++) w_oi64(&w, 1, vals[k]);
         w_ostr(&w, CURRENCY);
     }

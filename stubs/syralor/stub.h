@@ -195,7 +195,7 @@ typedef struct Batch {
 } Batch;
 
 /* Stores for the other files' own records; items are malloc'd, flat, and freed with free(). */
-enum { STORE_CONDITION, STORE_FUTOPT_CONDITION, STORE_RESERVE, STORE_TRANSFER, STORE_MISC1, STORE_MISC2, STORE_COUNT };
+enum { STORE_CONDITION, STORE_FUTOPT_CONDITION, STORE_RESERVE, STORE_TRANSFER, STORE_COUNT };
 
 struct Session {
     int objs;                               /* live handle objects pointing here */
